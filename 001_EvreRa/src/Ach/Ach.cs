@@ -25,7 +25,7 @@ namespace EvreRa.Ach
             aBuilder.Append(AddenaTypeCode.ToString("00"));
             AchFile.AddString(aBuilder, AddendaText, 80);
             aBuilder.Append(AddendaSequenceNumber.ToString("0000"));
-            aBuilder.Append(TraceNumber.ToString("0000000"));
+            aBuilder.Append((TraceNumber % 10000000).ToString("0000000"));
             if (bAddCRLF)
             {
                 aBuilder.Append("\r\n");

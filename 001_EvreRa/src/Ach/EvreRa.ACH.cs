@@ -27,7 +27,7 @@ namespace EvreRa.ACH
 			aBuilder.Append(AddenaTypeCode.ToString("00"));
 			ACHFile.AddString(aBuilder, this.AddendaText, 80);
 			aBuilder.Append(this.AddendaSequenceNumber.ToString("0000"));
-			aBuilder.Append(this.TraceNumber.ToString("0000000"));
+			aBuilder.Append((this.TraceNumber % 10000000).ToString("0000000"));
 			
 			if (bAddCRLF)
 				aBuilder.Append("\r\n");
@@ -359,7 +359,15 @@ namespace EvreRa.ACH
 		
 		public string ReadString(bool bAddCRLF)
 		{
-			return "";
+			// A fresh builder on each call keeps repeated reads from appending to earlier output.
+			this._StringACHFile = new StringBuilder();
+
+			AddHeaderToString(this._StringACHFile, bAddCRLF);
+			foreach(Batch aBatch in this.Batches)
+				aBatch.AddToString(this._StringACHFile, bAddCRLF);
+			AddFooterToString(this._StringACHFile, bAddCRLF);
+
+			return this._StringACHFile.ToString();
 		}
 		
 		internal static void AddFormattedValue(StringBuilder aBuilder, object oValue, string strFormat, int iMaxLength, bool bThrowErrorOnLengthMismatch)
