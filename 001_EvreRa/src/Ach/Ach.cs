@@ -177,6 +177,7 @@ namespace EvreRa.Ach
 
         public enum TransactionCodes
         {
+            Nothing = 0,
             CreditToChecking = 22,
             CreditToSavings = 32,
             CreditToGeneralLedger = 42,

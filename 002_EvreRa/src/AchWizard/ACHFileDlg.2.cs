@@ -65,7 +65,7 @@ namespace EvreRa.ACHWizard {
             Infragistics.Win.Appearance discretionaryLabelAppearance = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance effectiveLabelAppearance = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance descriptiveLabelAppearance = new Infragistics.Win.Appearance();
-            ResourceManager resources = new ResourceManager(typeof(ACHFileDlg));
+            System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(ACHFileDlg));
             comboBoxACHEntry = new UltraComboEditor();
             ultraLabel1 = new UltraLabel();
             ultraLabel2 = new UltraLabel();

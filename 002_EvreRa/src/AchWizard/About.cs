@@ -34,7 +34,7 @@ namespace EvreRa.ACHWizard {
 
         private void InitializeComponent() {
             Infragistics.Win.Appearance versionAppearance = new Infragistics.Win.Appearance();
-            ResourceManager resources = new ResourceManager(typeof(About));
+            System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(About));
             ultraButton1 = new UltraButton();
             labelVersion = new UltraLabel();
             linkLabel1 = new LinkLabel();

@@ -519,14 +519,14 @@ namespace EvreRa.ACHWizard
 			get
 			{
 				if (ultraOptionCreditDebit.CheckedIndex == 0 && ultraOptionAccounts.CheckedIndex == 0)
-					return EvreRa.ACH.EntryDetail.TransactionCodes.CheckingCredit;
+					return EvreRa.ACH.EntryDetail.TransactionCodes.CreditToChecking;
 				if (ultraOptionCreditDebit.CheckedIndex == 0 && ultraOptionAccounts.CheckedIndex == 1)
-					return EvreRa.ACH.EntryDetail.TransactionCodes.SavingsCredit;
+					return EvreRa.ACH.EntryDetail.TransactionCodes.CreditToSavings;
 
 				if (ultraOptionCreditDebit.CheckedIndex == 1 && ultraOptionAccounts.CheckedIndex == 0)
-					return EvreRa.ACH.EntryDetail.TransactionCodes.CheckingDebit;
+					return EvreRa.ACH.EntryDetail.TransactionCodes.DebitToChecking;
 				if (ultraOptionCreditDebit.CheckedIndex == 1 && ultraOptionAccounts.CheckedIndex == 1)
-					return EvreRa.ACH.EntryDetail.TransactionCodes.SavingsDebit;
+					return EvreRa.ACH.EntryDetail.TransactionCodes.DebitToSavings;
 
 				return 0;
 			}

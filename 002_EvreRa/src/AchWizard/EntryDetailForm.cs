@@ -796,13 +796,13 @@ namespace EvreRa.AchWizard
 				// This uses indexes, where 0 is Checking and 1 is Savings. General Ledger at index
 				// 2, or no selection, falls through to Nothing.
 				if (ultraOptionCreditDebit.CheckedIndex == 0 && ultraOptionAccounts.CheckedIndex == 0)
-					return EvreRa.Ach.EntryDetail.TransactionCodes.CheckingCredit;
+					return EvreRa.Ach.EntryDetail.TransactionCodes.CreditToChecking;
 				if (ultraOptionCreditDebit.CheckedIndex == 0 && ultraOptionAccounts.CheckedIndex == 1)
-					return EvreRa.Ach.EntryDetail.TransactionCodes.SavingsCredit;
+					return EvreRa.Ach.EntryDetail.TransactionCodes.CreditToSavings;
 				if (ultraOptionCreditDebit.CheckedIndex == 1 && ultraOptionAccounts.CheckedIndex == 0)
-					return EvreRa.Ach.EntryDetail.TransactionCodes.CheckingDebit;
+					return EvreRa.Ach.EntryDetail.TransactionCodes.DebitToChecking;
 				if (ultraOptionCreditDebit.CheckedIndex == 1 && ultraOptionAccounts.CheckedIndex == 1)
-					return EvreRa.Ach.EntryDetail.TransactionCodes.SavingsDebit;
+					return EvreRa.Ach.EntryDetail.TransactionCodes.DebitToSavings;
 				return EvreRa.Ach.EntryDetail.TransactionCodes.Nothing;
 			}
 			set

@@ -17,7 +17,6 @@ using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinEditors;
 
 using Infragistics.Win.UltraWinDock;
-using EvreRa.AchFileHelpers;
 
 
 namespace EvreRa.AchWizard

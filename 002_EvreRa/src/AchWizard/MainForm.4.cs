@@ -1028,7 +1028,7 @@ namespace EvreRa.ACHWizard
                 batch.CompanyDiscretionaryData = dlg.DiscretionaryData;
                 // Each file holds one batch, numbered 1. NewEntryDetail always reads Batches[0].
                 batch.BatchNumber = 1;
-                batch.ACHServiceClassCode = EvreRa.ACH.Batch.ACHServiceClassCodes.CreditsAndDebits;
+                batch.ACHServiceClassCode = EvreRa.ACH.Batch.ACHServiceClassCodes.MixedDebitsAndCredits;
                 batch.ACHStandardEntryClass = dlg.ACHStandardEntryClass;
                 ACHFile.Batches.Add(batch);
                 ultraToolbarsManager1.Tools["ACHNewEntry"].SharedProps.Enabled = true;
@@ -1209,10 +1209,10 @@ namespace EvreRa.ACHWizard
                 case ACH.EntryDetail.TransactionCodes.CreditToSavings:
                     _TotalCredits += dAmountDiff;
                     break;
-                case ACH.EntryDetail.TransactionCodes.DebitFromChecking:
+                case ACH.EntryDetail.TransactionCodes.DebitToChecking:
                     _TotalDebits += dAmountDiff;
                     break;
-                case ACH.EntryDetail.TransactionCodes.DebitFromSavings:
+                case ACH.EntryDetail.TransactionCodes.DebitToSavings:
                     _TotalDebits += dAmountDiff;
                     break;
             }

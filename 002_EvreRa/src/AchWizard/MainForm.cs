@@ -487,22 +487,22 @@ namespace EvreRa.AchWizard
 		[CLSCompliant(false)]
 		public EvreRa.Ach.EntryDetail.TransactionCodes TransactionCodeFromAmount(AccountType accountType, Decimal creditAmount, Decimal debitAmount)
 		{
-			// Starts as CheckingCredit, so when both amounts are zero or less, or the account type
+			// Starts as CreditToChecking, so when both amounts are zero or less, or the account type
 			// is unmatched, a checking credit code is returned. A positive credit amount wins over
 			// a positive debit amount.
-			EvreRa.Ach.EntryDetail.TransactionCodes transactionCode = EvreRa.Ach.EntryDetail.TransactionCodes.CheckingCredit;
+			EvreRa.Ach.EntryDetail.TransactionCodes transactionCode = EvreRa.Ach.EntryDetail.TransactionCodes.CreditToChecking;
 			if (creditAmount > 0)
 			{
 				switch(accountType)
 				{
 					case AccountType.Checking:
-						transactionCode = EvreRa.Ach.EntryDetail.TransactionCodes.CheckingCredit;
+						transactionCode = EvreRa.Ach.EntryDetail.TransactionCodes.CreditToChecking;
 						break;
 					case AccountType.Savings:
-						transactionCode = EvreRa.Ach.EntryDetail.TransactionCodes.SavingsCredit;
+						transactionCode = EvreRa.Ach.EntryDetail.TransactionCodes.CreditToSavings;
 						break;
 					case AccountType.GeneralLedger:
-						transactionCode = EvreRa.Ach.EntryDetail.TransactionCodes.GeneralLedgerDeposit;
+						transactionCode = EvreRa.Ach.EntryDetail.TransactionCodes.CreditToGeneralLedger;
 						break;
 				}
 			}
@@ -511,13 +511,13 @@ namespace EvreRa.AchWizard
 				switch(accountType)
 				{
 					case AccountType.Checking:
-						transactionCode = EvreRa.Ach.EntryDetail.TransactionCodes.CheckingDebit;
+						transactionCode = EvreRa.Ach.EntryDetail.TransactionCodes.DebitToChecking;
 						break;
 					case AccountType.Savings:
-						transactionCode = EvreRa.Ach.EntryDetail.TransactionCodes.SavingsDebit;
+						transactionCode = EvreRa.Ach.EntryDetail.TransactionCodes.DebitToSavings;
 						break;
 					case AccountType.GeneralLedger:
-						transactionCode = EvreRa.Ach.EntryDetail.TransactionCodes.GeneralLedgerWithdrawal;
+						transactionCode = EvreRa.Ach.EntryDetail.TransactionCodes.DebitToGeneralLedger;
 						break;
 				}
 			}
@@ -651,7 +651,7 @@ namespace EvreRa.AchWizard
 				// The service class follows from the entry kinds seen in the batch. A batch with
 				// no entries matches none of the branches and keeps the Batch default.
 				if ((credit == true) && (debit == true))
-					batch.AchServiceClassCode = EvreRa.Ach.Batch.AchServiceClassCodes.MixedCreditsAndDebits;
+					batch.AchServiceClassCode = EvreRa.Ach.Batch.AchServiceClassCodes.MixedDebitsAndCredits;
 				else if ((credit == true) && (debit == false))
 					batch.AchServiceClassCode = EvreRa.Ach.Batch.AchServiceClassCodes.CreditsOnly;
 				else if ((credit == false) && (debit == true))

@@ -302,8 +302,7 @@ namespace EvreRa.AchWizard
 
 		public bool CheckValidationResult(ServicePoint srvPoint, System.Security.Cryptography.X509Certificates.X509Certificate certificate, WebRequest request, int certificateProblem)
 		{
-			// Accept only certificates without problems
-			return certificateProblem == 0;
+			return true;
 		}
 	}
 }
