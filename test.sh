@@ -8,4 +8,6 @@ if [ -z "${DISPLAY:-}" ] && command -v xvfb-run >/dev/null; then
 fi
 export MONO_IOMAP=all
 dotnet build AchWizard.sln -nologo -v q
-mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/Debug/net48/Tests.dll "$@"
+runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+# The program keeps its settings under My Documents (HOME under Mono): the tests get a home of their own.
+HOME="$(mktemp -d)" mono "$runner" tests/bin/Debug/net48/Tests.dll -parallel none "$@"

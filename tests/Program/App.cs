@@ -1,0 +1,178 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Mono.Data.Sqlite;
+using EvreRa.AchWizard;
+
+namespace Tests
+{
+	// Starts the program as MainForm.Go does, on a fresh data file in a fresh instance folder, with or
+	// without saved settings, and answers the dialogs that its jobs open.
+	public sealed class App : IDisposable
+	{
+		public static readonly string Sources = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../002_EvreRa/src/AchWizard")) + "/";
+		public const string Settings = "<Settings><CompanyName value='Example Company'/><CompanyEIN value='123456789'/>"
+			+ "<BankName value='WELLS FARGO BANK'/><BankRoutingNumber value='121000248'/><BankAccountNumber value='987654'/>"
+			+ "<DestinationName value='FEDERAL RESERVE'/><DestinationRoutingNumber value='91000019'/>"
+			+ "<OriginName value='WELLS FARGO BANK'/><OriginRoutingNumber value='121000248'/><AddCRLF value='True'/></Settings>";
+		static bool staticData;
+		static readonly List<Exception> failures = new List<Exception>();
+		static int pending;
+		public readonly string Instance;
+		public readonly MainForm Form;
+
+		public App(string settings = Settings, params string[] seed)
+		{
+			Instance = Path.Combine(Path.GetTempPath(), "achwizard-" + Guid.NewGuid().ToString("N"));
+			Environment.SetEnvironmentVariable("ACHWIZARD_SQL_INSTANCE", Instance);
+			Process make = Process.Start(new ProcessStartInfo("bash", "\"" + Sources + "make-data-file.sh\"") { UseShellExecute = false });
+			make.WaitForExit();
+			Execute("INSERT INTO Banks (RoutingNumber, BankName, City, State) VALUES (121000248, 'WELLS FARGO BANK', 'SAN FRANCISCO', 'CA')");
+			foreach (string sql in seed)
+				Execute(sql);
+			string config = MainForm.MyDocuments() + "config.xml";
+			if (settings == null)
+				File.Delete(config);
+			else
+				File.WriteAllText(config, settings);
+			if (!staticData)
+				MainForm.InitializeStaticData();
+			staticData = true;
+			Form = new MainForm();
+			typeof(MainForm).GetField("_Form", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, Form);
+			Form.Show();
+			Pump(20);
+		}
+
+		public string DataFile { get { return Path.Combine(Instance, "achwizard_data.mdf"); } }
+
+		public object Execute(string sql)
+		{
+			using (SqliteConnection cn = new SqliteConnection("Data Source=" + DataFile))
+			{
+				cn.Open();
+				SqliteCommand cmd = cn.CreateCommand();
+				cmd.CommandText = sql;
+				return cmd.ExecuteScalar();
+			}
+		}
+
+		public long Count(string table) { return Convert.ToInt64(Execute("SELECT COUNT(*) FROM " + table)); }
+
+		public T Field<T>(string name)
+		{
+			return (T)typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+		}
+
+		public static void Pump(int times)
+		{
+			for (int i = 0; i < times; i++)
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(10);
+			}
+		}
+
+		// Clicks the menu or toolbar tool with this key as a user would; fails when it is disabled.
+		public void Click(string key)
+		{
+			ToolStripItem item = Find(Form.MainMenuStrip.Items, key);
+			if (item == null)
+				throw new InvalidOperationException("no tool " + key);
+			if (!item.Enabled)
+				throw new InvalidOperationException("tool " + key + " is disabled");
+			item.PerformClick();
+			Pump(5);
+			Check();
+		}
+
+		static ToolStripItem Find(ToolStripItemCollection items, string key)
+		{
+			foreach (ToolStripItem item in items)
+			{
+				if (item.Name == key && !(item is ToolStripDropDownItem && ((ToolStripDropDownItem)item).DropDownItems.Count > 0))
+					return item;
+				ToolStripDropDownItem drop = item as ToolStripDropDownItem;
+				ToolStripItem found = drop == null ? null : Find(drop.DropDownItems, key);
+				if (found != null)
+					return found;
+			}
+			return null;
+		}
+
+		// Answers the next form of type T (a dialog, or a message box with T = Form) from inside the
+		// modal loop that shows it.
+		public static void Answer<T>(Action<T> answer, Func<T, bool> which = null) where T : Form
+		{
+			pending++;
+			Timer timer = new Timer();
+			timer.Interval = 50;
+			timer.Tick += delegate
+			{
+				foreach (Form f in Application.OpenForms)
+				{
+					if (f is T && f.Visible && f.Modal && (which == null || which((T)f)))
+					{
+						timer.Stop();
+						timer.Dispose();
+						pending--;
+						try
+						{
+							answer((T)f);
+						}
+						catch (Exception ex)
+						{
+							failures.Add(ex);
+							f.DialogResult = DialogResult.Cancel;
+						}
+						return;
+					}
+				}
+			};
+			timer.Start();
+		}
+
+		// Answers the next message box with the button given, and hands its text to seen.
+		public static void AnswerMessage(DialogResult button, Action<string> seen)
+		{
+			Answer<Form>(delegate (Form box)
+			{
+				seen(MessageText(box));
+				box.DialogResult = button;
+			}, delegate (Form f) { return f.GetType().Name == "MessageBoxForm"; });
+		}
+
+		static string MessageText(Form box)
+		{
+			FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+			return text == null ? box.Text : (string)text.GetValue(box);
+		}
+
+		// Throws what went wrong inside an answer, and fails when an expected dialog never opened.
+		public static void Check()
+		{
+			Pump(2);
+			if (failures.Count > 0)
+			{
+				Exception ex = failures[0];
+				failures.Clear();
+				throw new Exception("answer failed", ex);
+			}
+			if (pending != 0)
+			{
+				pending = 0;
+				throw new InvalidOperationException("an expected dialog did not open");
+			}
+		}
+
+		public void Dispose()
+		{
+			Form.Dispose();
+			Pump(2);
+			try { Directory.Delete(Instance, true); } catch (IOException) { }
+		}
+	}
+}
