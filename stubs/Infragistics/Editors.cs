@@ -78,16 +78,17 @@ namespace Infragistics.Win.UltraWinEditors
 			if (control.Parent != null)
 			{
 				Point p = control.Parent.PointToClient(Owner.PointToScreen(new Point(0, Owner.Height)));
-				control.Location = new Point(Math.Max(0, Math.Min(p.X, control.Parent.ClientSize.Width - control.Width)), p.Y);
+				control.Location = new Point(Math.Max(0, Math.Min(p.X, control.Parent.ClientSize.Width - control.Width)), Math.Max(0, Math.Min(p.Y, control.Parent.ClientSize.Height - control.Height)));
 			}
 			control.Visible = true;
 			control.BringToFront();
-			control.Focus();
+			control.SelectNextControl(null, true, true, true, false); // a key of the drop-down, not the container, takes the focus
 		}
 
 		public void CloseUp()
 		{
 			if (!IsDroppedDown) return;
+			if (control.ContainsFocus && Owner != null) Owner.Focus(); // hiding a focused control leaves the form without a valid focus
 			control.Visible = false;
 			if (Owner != null) Owner.OnAfterEditorButtonCloseUp(new EditorButtonEventArgs(this));
 		}
@@ -280,7 +281,7 @@ namespace Infragistics.Win.UltraWinEditors
 		private void Rebuild()
 		{
 			Controls.Clear();
-			int h = items.Count == 0 ? 16 : Math.Max(12, (ClientSize.Height - 2) / items.Count);
+			int h = items.Count == 0 ? 16 : Math.Max(14, (ClientSize.Height - 2) / items.Count);
 			for (int i = 0; i < items.Count; i++)
 			{
 				RadioButton r = new RadioButton();

@@ -29,6 +29,7 @@ namespace Infragistics.Win.UltraWinMaskedEdit
 				inputMask = value ?? "";
 				string raw = Text;
 				Masked.Mask = inputMask.Replace('#', '0');
+				Apply(); // Mono's MaskedTextBox resets TextMaskFormat when the mask changes
 				Text = raw;
 			}
 		}

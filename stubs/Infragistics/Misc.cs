@@ -26,5 +26,21 @@ namespace Infragistics.Win.Misc
 	public partial class UltraButton : Button
 	{
 		public UIElementButtonStyle ButtonStyle;
+
+		private DialogResult dialogResult;
+
+		// Runs the Click handlers before the form gets the button's DialogResult, as the forms'
+		// Closing checks expect: Mono's form starts closing as soon as DialogResult is set. The
+		// value is kept here, not in the base button, so handlers still read it while they run.
+		public override DialogResult DialogResult { get { return dialogResult; } set { dialogResult = value; } }
+
+		protected override void OnClick(System.EventArgs e)
+		{
+			DialogResult result = dialogResult;
+			base.OnClick(e);
+			Form form = FindForm();
+			if (result != DialogResult.None && form != null)
+				form.DialogResult = result;
+		}
 	}
 }

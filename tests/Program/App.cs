@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Mono.Data.Sqlite;
@@ -21,6 +22,7 @@ namespace Tests
 		static bool staticData;
 		static readonly List<Exception> failures = new List<Exception>();
 		static int pending;
+		static readonly List<Timer> timers = new List<Timer>();
 		public readonly string Instance;
 		public readonly MainForm Form;
 
@@ -84,7 +86,23 @@ namespace Tests
 				throw new InvalidOperationException("no tool " + key);
 			if (!item.Enabled)
 				throw new InvalidOperationException("tool " + key + " is disabled");
+			// A dialog that no answer closes within 30 seconds is closed and fails the test.
+			Timer watchdog = new Timer();
+			watchdog.Interval = 30000;
+			watchdog.Tick += delegate
+			{
+				foreach (Form f in new List<Form>(Application.OpenForms.Cast<Form>()))
+				{
+					if (f.Modal)
+					{
+						failures.Add(new TimeoutException("dialog left open: " + f.GetType().Name + " " + f.Text));
+						f.DialogResult = DialogResult.Cancel;
+					}
+				}
+			};
+			watchdog.Start();
 			item.PerformClick();
+			watchdog.Dispose();
 			Pump(5);
 			Check();
 		}
@@ -109,6 +127,7 @@ namespace Tests
 		{
 			pending++;
 			Timer timer = new Timer();
+			timers.Add(timer);
 			timer.Interval = 50;
 			timer.Tick += delegate
 			{
@@ -118,6 +137,7 @@ namespace Tests
 					{
 						timer.Stop();
 						timer.Dispose();
+						timers.Remove(timer);
 						pending--;
 						try
 						{
@@ -126,6 +146,8 @@ namespace Tests
 						catch (Exception ex)
 						{
 							failures.Add(ex);
+							if (f.CancelButton != null)
+								f.CancelButton.PerformClick(); // the form's Closing check may refuse a bare Cancel
 							f.DialogResult = DialogResult.Cancel;
 						}
 						return;
@@ -145,6 +167,42 @@ namespace Tests
 			}, delegate (Form f) { return f.GetType().Name == "MessageBoxForm"; });
 		}
 
+		// Clicks a row of a grid as a user would (selecting only that row), at the right end of its line.
+		public static void ClickRow(Control grid, object row)
+		{
+			BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+			grid.GetType().GetMethod("BuildLines", flags).Invoke(grid, null);
+			foreach (object line in (System.Collections.IList)grid.GetType().GetField("lines", flags).GetValue(grid))
+				if (line.GetType().GetField("Row").GetValue(line) == row)
+				{
+					int y = (int)line.GetType().GetField("Y").GetValue(line) + ((ScrollableControl)grid).AutoScrollPosition.Y + 2;
+					grid.GetType().GetMethod("OnMouseDown", flags).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, grid.ClientSize.Width - 3, y, 0) });
+					Pump(2);
+					return;
+				}
+			throw new InvalidOperationException("row not shown");
+		}
+
+		// Adds a row to a grid's selection as a Ctrl+click on it would.
+		public static void CtrlClickRow(Control grid, object row)
+		{
+			grid.GetType().GetMethod("SelectByUser", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { row, Keys.Control });
+			Pump(2);
+		}
+
+		// Answers the next open or save file dialog (Mono's own dialog form) by typing path into
+		// its file name box and pressing its Open/Save button.
+		public static void AnswerFile(string path)
+		{
+			Answer<Form>(delegate (Form f)
+			{
+				object dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+				BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+				((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dialog)).Text = path;
+				((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(dialog)).PerformClick();
+			}, delegate (Form f) { return f.GetType().Name == "DialogForm"; });
+		}
+
 		static string MessageText(Form box)
 		{
 			FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
@@ -155,8 +213,16 @@ namespace Tests
 		public static void Check()
 		{
 			Pump(2);
+			if (failures.Count > 0 || pending != 0)
+			{
+				// Answers still waiting would otherwise answer the dialogs of a later test.
+				foreach (Timer t in timers)
+					t.Dispose();
+				timers.Clear();
+			}
 			if (failures.Count > 0)
 			{
+				pending = 0;
 				Exception ex = failures[0];
 				failures.Clear();
 				throw new Exception("answer failed", ex);

@@ -252,6 +252,7 @@ namespace EvreRa.AchWizard
 			// ultraOptionAccounts
 			// 
 			this.ultraOptionAccounts.BorderStyle = Infragistics.Win.UIElementBorderStyle.InsetSoft;
+			this.ultraOptionAccounts.CheckedIndex = 0;
 			this.helpProvider1.SetHelpKeyword(this.ultraOptionAccounts, "/ACH_Entries/Creating_a_new_ACH_Entry.htm");
 			this.helpProvider1.SetHelpNavigator(this.ultraOptionAccounts, System.Windows.Forms.HelpNavigator.Topic);
 			this.ultraOptionAccounts.ItemAppearance = optionSetAppearance1;

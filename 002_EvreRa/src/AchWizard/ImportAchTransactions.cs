@@ -557,7 +557,8 @@ namespace EvreRa.AchWizard
 
 				DataSetBatches.ACHEntriesRow entriesRow = dataSetBatches1.ACHEntries.NewACHEntriesRow();
             
-				MatchCollection matches = regexCSV.Matches(csvRow);
+				// A comma is appended so that the line's last field, which has none, is matched too.
+				MatchCollection matches = regexCSV.Matches(csvRow + ",");
 				
 				foreach	(DataRow columnRow in dataSetImportColumns.Tables[0].Rows)
 				{
@@ -737,7 +738,7 @@ namespace EvreRa.AchWizard
 
 			string sourceRow = (string) this.dataSetImportRows.Tables[0].Rows[0][0];
 			int i = 1;
-			MatchCollection matches = regexCSV.Matches(sourceRow);
+			MatchCollection matches = regexCSV.Matches(sourceRow + ",");
 			_SourceColumns = new string[matches.Count];
 
 		

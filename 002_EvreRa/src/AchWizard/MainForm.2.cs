@@ -685,7 +685,7 @@ namespace EvreRa.AchWizard
                     {
                         if (bMultipleAchBatches)
                         {
-                            bMultipleAchBatches = false;
+                            bMultipleAchBatches = bSingleEntry = false;
                             break;
                         }
                     }
@@ -694,7 +694,7 @@ namespace EvreRa.AchWizard
                     {
                         if (bSingleEntry)
                         {
-                            bSingleEntry = false;
+                            bSingleEntry = bMultipleAchBatches = false;
                             break;
                         }
                     }

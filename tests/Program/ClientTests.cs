@@ -1,0 +1,274 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml;
+using EvreRa.AchWizard;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+
+namespace Tests
+{
+	// Clients, bank accounts, QuickBooks import and recurring transactions, as a user runs them from the menus.
+	public class ClientTests
+	{
+		const string Client = "INSERT INTO Clients (FirstName, LastName) VALUES ('John', 'Roe')";
+		const string Account = "INSERT INTO ClientsAccounts (ClientsID, AccountName, AccountType, RoutingNumber, AccountNumber) VALUES (1, 'Main', 1, 121000248, '555')";
+		const string Recurring = "INSERT INTO RecurringPayments (ClientsAccountsID, CreditAmount, DebitAmount, PeriodTypeID) VALUES (1, 10, 0, 1)";
+		static readonly string Company = Path.GetFullPath(App.Sources + "../../../stubs/Interop.QBXMLRP2/sample-company.xml");
+
+		static T Get<T>(Control form, string name)
+		{
+			return (T)(object)form.Controls.Find(name, true)[0];
+		}
+
+		static string Error(Form form, string control)
+		{
+			ErrorProvider errors = (ErrorProvider)form.GetType().GetField("errorProvider1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+			return errors.GetError(Get<Control>(form, control));
+		}
+
+		static void Press(Form form, string button)
+		{
+			Get<Button>(form, button).PerformClick();
+		}
+
+		[Fact]
+		public void NewClientIsStoredAndShownInTheClientsGrid()
+		{
+			using (App app = new App())
+			{
+				App.Answer<EditClient>(d =>
+				{
+					Get<Control>(d, "ultraTextEditorLastName").Text = "Doe";
+					Get<Control>(d, "ultraTextEditorFirstName").Text = "Jane";
+					Get<Control>(d, "ultraTextEditorCity").Text = "Springfield";
+					Press(d, "buttonOK");
+				});
+				app.Click("ClientNew");
+				Assert.Equal("Springfield", app.Execute("SELECT City FROM Clients WHERE LastName = 'Doe' AND FirstName = 'Jane'"));
+				Assert.Equal("Doe", app.Field<UltraGrid>("ultraGridClients").Rows[0].Cells["LastName"].Value);
+			}
+		}
+
+		[Fact]
+		public void NewBankAccountIsStoredUnderTheSelectedClient()
+		{
+			using (App app = new App(App.Settings, Client, "INSERT INTO Clients (FirstName, LastName) VALUES ('Ann', 'Lee')"))
+			{
+				UltraGrid grid = app.Field<UltraGrid>("ultraGridClients");
+				App.ClickRow(grid, grid.Rows[1]);
+				App.Answer<NewBankAccount>(d =>
+				{
+					Get<Control>(d, "textBoxAccountName").Text = "Payroll";
+					Get<Control>(d, "textBoxRoutingNumber").Text = "121000248";
+					Get<Control>(d, "textBoxAccountNumber").Text = "777";
+					Get<UltraOptionSet>(d, "ultraOptionCreditDebit").CheckedIndex = 1;
+					Press(d, "buttonOK");
+				});
+				app.Click("ClientNewBankAccount");
+				Assert.Equal("2|Payroll|2|121000248|777", app.Execute("SELECT ClientsID || '|' || AccountName || '|' || AccountType || '|' || RoutingNumber || '|' || AccountNumber FROM ClientsAccounts"));
+				Assert.Equal("777", grid.Rows[1].ChildBands[0].Rows[0].Cells["AccountNumber"].Value);
+			}
+		}
+
+		[Fact]
+		public void NewBankAccountWarnsUnlessOneClientRowIsSelected()
+		{
+			using (App app = new App(App.Settings, Client, Account))
+			{
+				UltraGrid grid = app.Field<UltraGrid>("ultraGridClients");
+				string warning = ResourceManager.GetString("SelectClientRow");
+				App.AnswerMessage(DialogResult.OK, text => Assert.Equal(warning, text));
+				app.Click("ClientNewBankAccount");
+				grid.Rows[0].ExpandAll();
+				App.ClickRow(grid, grid.Rows[0].ChildBands[0].Rows[0]);
+				App.AnswerMessage(DialogResult.OK, text => Assert.Equal(warning, text));
+				app.Click("ClientNewBankAccount");
+				Assert.Equal(1L, app.Count("ClientsAccounts"));
+			}
+		}
+
+		[Fact]
+		public void NewBankAccountKeepsTheDialogOpenForARoutingNumberNotNineDigitsOrNotInBanks()
+		{
+			using (App app = new App(App.Settings, Client))
+			{
+				UltraGrid grid = app.Field<UltraGrid>("ultraGridClients");
+				App.ClickRow(grid, grid.Rows[0]);
+				App.Answer<NewBankAccount>(d =>
+				{
+					Get<Control>(d, "textBoxRoutingNumber").Text = "12100024";
+					Press(d, "buttonOK");
+					Assert.Equal(ResourceManager.GetString("RoutingNumberLength"), Error(d, "textBoxRoutingNumber"));
+					Get<Control>(d, "textBoxRoutingNumber").Text = "121000249";
+					Press(d, "buttonOK");
+					Assert.Equal(ResourceManager.GetString("RoutingNumberInvalid"), Error(d, "textBoxRoutingNumber"));
+					Press(d, "buttonCancel");
+				});
+				app.Click("ClientNewBankAccount");
+				Assert.Equal(0L, app.Count("ClientsAccounts"));
+			}
+		}
+
+		[Fact]
+		public void DeleteClientRemovesItWithItsBankAccounts()
+		{
+			using (App app = new App(App.Settings, Client, Account, "INSERT INTO Clients (FirstName, LastName) VALUES ('Ann', 'Lee')"))
+			{
+				UltraGrid grid = app.Field<UltraGrid>("ultraGridClients");
+				App.ClickRow(grid, grid.Rows[0]);
+				app.Click("ClientDelete");
+				Assert.Equal("Lee", app.Execute("SELECT group_concat(LastName) FROM Clients"));
+				Assert.Equal(0L, app.Count("ClientsAccounts"));
+				Assert.Equal(1, grid.Rows.Count);
+			}
+		}
+
+		[Fact]
+		public void DeleteBankAccountRemovesOnlyThatAccount()
+		{
+			using (App app = new App(App.Settings, Client, Account))
+			{
+				UltraGrid grid = app.Field<UltraGrid>("ultraGridClients");
+				grid.Rows[0].ExpandAll();
+				App.ClickRow(grid, grid.Rows[0].ChildBands[0].Rows[0]);
+				app.Click("ClientDeleteBankAccount");
+				Assert.Equal(0L, app.Count("ClientsAccounts"));
+				Assert.Equal(1L, app.Count("Clients"));
+			}
+		}
+
+		[Fact]
+		public void ImportFromQuickBooksStoresTheCheckedCustomersAsClients()
+		{
+			Environment.SetEnvironmentVariable("ACHWIZARD_QB_COMPANY_FILE", Company);
+			using (App app = new App())
+			{
+				App.Answer<ImportClients>(d =>
+				{
+					ListView customers = Get<ListView>(d, "listViewCustomers");
+					Assert.Equal(4, customers.Items.Count);
+					customers.Items[1].Checked = true;
+					customers.Items[3].Checked = true;
+					Press(d, "buttonOK");
+				});
+				app.Click("ClientImportQuickBooks");
+				Assert.Equal("Okafor|Daniel|42 Lakeview Drive|Apt 3B|Madison|WI|53703|d.okafor@mail.example|608-555-0112,Sato|Kenji|2300 Market Street|Suite 410|Portland|OR|97201|billing@satodental.example|503-555-0120",
+					app.Execute("SELECT group_concat(LastName || '|' || FirstName || '|' || StreetAddress1 || '|' || StreetAddress2 || '|' || City || '|' || StateProvince || '|' || PostalCode || '|' || Email || '|' || BusinessPhone) FROM Clients"));
+				Assert.Equal("Sato Dental Group PC", app.Field<UltraGrid>("ultraGridClients").Rows[1].Cells["Company"].Value);
+			}
+		}
+
+		[Fact]
+		public void ImportFromQuickBooksCancelStoresNothing()
+		{
+			Environment.SetEnvironmentVariable("ACHWIZARD_QB_COMPANY_FILE", Company);
+			using (App app = new App())
+			{
+				App.Answer<ImportClients>(d =>
+				{
+					Get<ListView>(d, "listViewCustomers").Items[0].Checked = true;
+					Press(d, "buttonCancel");
+				});
+				app.Click("ClientImportQuickBooks");
+				Assert.Equal(0L, app.Count("Clients"));
+			}
+		}
+
+		[Fact]
+		public void ImportFromQuickBooksShowsAQuickBooksErrorAndOffersOnlyCancel()
+		{
+			Environment.SetEnvironmentVariable("ACHWIZARD_QB_COMPANY_FILE", "/nonexistent/company.xml");
+			using (App app = new App())
+			{
+				App.AnswerMessage(DialogResult.OK, text =>
+				{
+					Assert.Contains("/nonexistent/company.xml", text);
+					App.Answer<ImportClients>(d =>
+					{
+						Assert.False(Get<Button>(d, "buttonOK").Enabled);
+						Press(d, "buttonCancel");
+					});
+				});
+				app.Click("ClientImportQuickBooks");
+				Assert.Equal(0L, app.Count("Clients"));
+			}
+		}
+
+		[Fact]
+		public void QuickBooksAnswerIsReadIntoClientFieldsAndAnErrorStatusIsThrown()
+		{
+			XmlNodeList customers = ImportClients.ReadCustomers("<QBXML><QBXMLMsgsRs><CustomerQueryRs statusCode='0' statusSeverity='Info'>"
+				+ "<CustomerRet><Name>Acme</Name><CompanyName>Acme Inc</CompanyName><BillAddress><Addr1>1 Main</Addr1><State>CA</State></BillAddress><AltPhone>555-0100</AltPhone></CustomerRet>"
+				+ "</CustomerQueryRs></QBXMLMsgsRs></QBXML>");
+			dataSetClientsAccounts.ClientsRow client = new dataSetClientsAccounts().Clients.NewClientsRow();
+			ImportClients.ReadCustomer(customers[0], client);
+			Assert.Equal("Acme|Acme Inc|1 Main|CA|555-0100", client.LastName + "|" + client.Company + "|" + client.StreetAddress1 + "|" + client.StateProvince + "|" + client["HomePhone"]);
+			Assert.True(client.IsNull("FirstName"));
+			Exception ex = Assert.Throws<ApplicationException>(() => ImportClients.ReadCustomers(
+				"<QBXML><QBXMLMsgsRs><CustomerQueryRs statusCode='3200' statusSeverity='Error' statusMessage='Company file is locked'/></QBXMLMsgsRs></QBXML>"));
+			Assert.Contains("Company file is locked", ex.Message);
+		}
+
+		[Fact]
+		public void NewRecurringTransactionIsStoredForTheChosenAccountAndShown()
+		{
+			using (App app = new App(App.Settings, Client, Account))
+			{
+				App.Answer<RecurringTransaction>(d =>
+				{
+					UltraGrid accounts = Get<UltraGrid>(d, "ultraGridClients");
+					accounts.Rows[0].ExpandAll();
+					App.ClickRow(accounts, accounts.Rows[0].ChildBands[0].Rows[0]);
+					Get<UltraComboEditor>(d, "comboPeriod").Value = 5;
+					Get<UltraCurrencyEditor>(d, "textBoxAmount").Value = 25.5m;
+					Get<UltraOptionSet>(d, "ultraOptionCreditDebit").CheckedIndex = 1;
+					Press(d, "buttonOK");
+				});
+				app.Click("RecurringTransactionsNew");
+				Assert.Equal("1|0|25.5|5", app.Execute("SELECT ClientsAccountsID || '|' || CreditAmount || '|' || DebitAmount || '|' || PeriodTypeID FROM RecurringPayments"));
+				Assert.Equal(25.5m, app.Field<UltraGrid>("ultraGridRecurring").Rows[0].Cells["DebitAmount"].Value);
+			}
+		}
+
+		[Fact]
+		public void NewRecurringTransactionNeedsABankAccountAFrequencyAndAnAmountAboveZero()
+		{
+			using (App app = new App(App.Settings, Client, Account))
+			{
+				App.Answer<RecurringTransaction>(d =>
+				{
+					UltraGrid accounts = Get<UltraGrid>(d, "ultraGridClients");
+					App.ClickRow(accounts, accounts.Rows[0]);
+					Press(d, "buttonOK");
+					Assert.Equal(ResourceManager.GetString("SelectBankRow"), Error(d, "ultraGridClients"));
+					accounts.Rows[0].ExpandAll();
+					App.ClickRow(accounts, accounts.Rows[0].ChildBands[0].Rows[0]);
+					Press(d, "buttonOK");
+					Assert.Equal(ResourceManager.GetString("SelectFrequency"), Error(d, "comboPeriod"));
+					Get<UltraComboEditor>(d, "comboPeriod").Value = 5;
+					Press(d, "buttonOK");
+					Assert.Equal(ResourceManager.GetString("AmountGreaterThanZero"), Error(d, "textBoxAmount"));
+					Press(d, "buttonCancel");
+				});
+				app.Click("RecurringTransactionsNew");
+				Assert.Equal(0L, app.Count("RecurringPayments"));
+			}
+		}
+
+		[Fact]
+		public void GridEditsOfClientsAccountsAndRecurringPaymentsAreSaved()
+		{
+			using (App app = new App(App.Settings, Client, Account, Recurring))
+			{
+				UltraGrid clients = app.Field<UltraGrid>("ultraGridClients");
+				clients.Rows[0].Cells["City"].Value = "Boise";
+				clients.Rows[0].ChildBands[0].Rows[0].Cells["AccountNumber"].Value = "556";
+				app.Field<UltraGrid>("ultraGridRecurring").Rows[0].Cells["CreditAmount"].Value = 12.5m;
+				Assert.Equal("Boise|556|12.5", app.Execute("SELECT City || '|' || AccountNumber || '|' || CreditAmount FROM Clients, ClientsAccounts, RecurringPayments"));
+			}
+		}
+	}
+}
