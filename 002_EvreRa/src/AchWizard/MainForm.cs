@@ -586,6 +586,7 @@ namespace EvreRa.AchWizard
 					batch.CompanyDescriptiveDate = (DateTime)rowBatch.Cells["DescriptiveDate"].Value;
 				batch.EffectiveEntryDate = (DateTime)rowBatch.Cells["EffectiveDate"].Value;
 				batch.EntryDescription = (string)rowBatch.Cells["Description"].Value;
+				batch.CompanyDiscretionaryData = rowBatch.Cells["DiscretionaryData"].Value as string;
 				batch.CompanyTaxID = _Settings.CompanyEin;
 				batch.CompanyName = _Settings.CompanyNameText;
 				batch.TransitRoutingNumber = _Settings.BankRoutingNumber;
