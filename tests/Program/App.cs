@@ -69,6 +69,17 @@ namespace Tests
 			return (T)typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
 		}
 
+		// Reads a form's (or any object's) control or field by its name.
+		public static T Get<T>(object o, string field)
+		{
+			return (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
+		}
+
+		public static void Press(Control form, string button)
+		{
+			Get<Button>(form, button).PerformClick();
+		}
+
 		public static void Pump(int times)
 		{
 			for (int i = 0; i < times; i++)

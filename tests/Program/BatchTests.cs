@@ -26,24 +26,14 @@ namespace Tests
 		const string Client = "INSERT INTO Clients (FirstName, LastName, IndividualID) VALUES ('John', 'Roe', 'JR1')";
 		const string Account = "INSERT INTO ClientsAccounts (ClientsID, AccountName, AccountType, RoutingNumber, AccountNumber) VALUES (1, 'Main', 2, 121000248, '555')";
 
-		static T Get<T>(object o, string field)
-		{
-			return (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
-		}
-
-		static void Press(Control form, string button)
-		{
-			Get<Button>(form, button).PerformClick();
-		}
-
 		// Fills the entry dialog's fields as a user types them, then presses OK.
 		static void Enter(EntryDetailForm d, string name, string routing, string account, decimal amount)
 		{
-			Get<UltraTextEditor>(d, "textBoxName").Text = name;
-			Get<Control>(d, "textBoxRoutingNumber").Text = routing;
-			Get<UltraTextEditor>(d, "textBoxAccountNumber").Text = account;
-			Get<UltraCurrencyEditor>(d, "textBoxAmount").Value = amount;
-			Press(d, "buttonOK");
+			App.Get<UltraTextEditor>(d, "textBoxName").Text = name;
+			App.Get<Control>(d, "textBoxRoutingNumber").Text = routing;
+			App.Get<UltraTextEditor>(d, "textBoxAccountNumber").Text = account;
+			App.Get<UltraCurrencyEditor>(d, "textBoxAmount").Value = amount;
+			App.Press(d, "buttonOK");
 		}
 
 		static UltraGrid Batches(App app)
@@ -74,16 +64,16 @@ namespace Tests
 			{
 				App.Answer<AchFileDlg>(d =>
 				{
-					Get<UltraComboEditor>(d, "comboBoxACHEntry").Value = "PPD";
-					Press(d, "buttonOK");
+					App.Get<UltraComboEditor>(d, "comboBoxACHEntry").Value = "PPD";
+					App.Press(d, "buttonOK");
 					Assert.Equal(DialogResult.None, d.DialogResult);
-					Get<UltraTextEditor>(d, "textBoxDescription").Text = "PAYROLL";
-					Get<UltraTextEditor>(d, "textBoxDiscretionaryData").Text = "EXTRA";
-					Press(d, "buttonOK");
+					App.Get<UltraTextEditor>(d, "textBoxDescription").Text = "PAYROLL";
+					App.Get<UltraTextEditor>(d, "textBoxDiscretionaryData").Text = "EXTRA";
+					App.Press(d, "buttonOK");
 					App.Answer<EntryDetailForm>(e =>
 					{
 						Enter(e, "JANE DOE", "121000248", "12345", 100.5m);
-						App.Answer<EntryDetailForm>(c => Press(c, "buttonCancel"), f => f != e);
+						App.Answer<EntryDetailForm>(c => App.Press(c, "buttonCancel"), f => f != e);
 					});
 				});
 				app.Click("ACHBatchNew");
@@ -106,43 +96,43 @@ namespace Tests
 				App.ClickRow(Batches(app), Batches(app).Rows[0]);
 				App.Answer<EntryDetailForm>(e =>
 				{
-					UltraOptionSet creditDebit = Get<UltraOptionSet>(e, "ultraOptionCreditDebit");
-					Assert.Equal("Check Serial No", Get<Control>(e, "labelID").Text);
-					Assert.False(Get<Control>(e, "textBoxAddendaRecord").Enabled);
+					UltraOptionSet creditDebit = App.Get<UltraOptionSet>(e, "ultraOptionCreditDebit");
+					Assert.Equal("Check Serial No", App.Get<Control>(e, "labelID").Text);
+					Assert.False(App.Get<Control>(e, "textBoxAddendaRecord").Enabled);
 					Assert.Equal(1, creditDebit.CheckedIndex);
 					Assert.False(creditDebit.Enabled);
-					Control routing = Get<Control>(e, "textBoxRoutingNumber");
-					ErrorProvider errors = Get<ErrorProvider>(e, "errorProvider1");
+					Control routing = App.Get<Control>(e, "textBoxRoutingNumber");
+					ErrorProvider errors = App.Get<ErrorProvider>(e, "errorProvider1");
 					Enter(e, "", "12100024", "", 0m);
 					Assert.Equal("The routing number must be 9 digits.", errors.GetError(routing));
 					Enter(e, "", "121000248", "", 0m);
-					Assert.Equal("WELLS FARGO BANK", Get<Control>(e, "textBoxBankName").Text);
-					Assert.Equal("Enter an account number.", errors.GetError(Get<Control>(e, "textBoxAccountNumber")));
+					Assert.Equal("WELLS FARGO BANK", App.Get<Control>(e, "textBoxBankName").Text);
+					Assert.Equal("Enter an account number.", errors.GetError(App.Get<Control>(e, "textBoxAccountNumber")));
 					Enter(e, "", "121000248", "77", 0m);
-					Assert.Equal("Enter a name.", errors.GetError(Get<Control>(e, "textBoxName")));
+					Assert.Equal("Enter a name.", errors.GetError(App.Get<Control>(e, "textBoxName")));
 					Assert.Equal(DialogResult.None, e.DialogResult);
 
-					UltraCurrencyEditor amount = Get<UltraCurrencyEditor>(e, "textBoxAmount");
+					UltraCurrencyEditor amount = App.Get<UltraCurrencyEditor>(e, "textBoxAmount");
 					amount.Value = 12m;
 					amount.Controls.OfType<Button>().First().PerformClick();
-					Control calculator = Get<Control>(e, "ultraCalculator1");
+					Control calculator = App.Get<Control>(e, "ultraCalculator1");
 					Assert.True(calculator.Visible);
 					Assert.Equal("12.00", calculator.Text);
 					foreach (string key in new[] { "+", "3", "8", "=" })
 						((Button)calculator.Controls.Find(key, true)[0]).PerformClick();
 					Assert.False(calculator.Visible);
 					Assert.Equal(50m, amount.Value);
-					Get<UltraTextEditor>(e, "textBoxName").Text = "ACME";
-					Press(e, "buttonOK");
+					App.Get<UltraTextEditor>(e, "textBoxName").Text = "ACME";
+					App.Press(e, "buttonOK");
 					App.Answer<EntryDetailForm>(p =>
 					{
-						Get<CheckBox>(p, "checkBoxPrenote").Checked = true;
-						Assert.False(Get<Control>(p, "textBoxAmount").Enabled);
-						Get<UltraCurrencyEditor>(p, "textBoxAmount").Value = 9m;
-						Get<CheckBox>(p, "checkBoxPrenote").Checked = false;
-						Get<CheckBox>(p, "checkBoxPrenote").Checked = true;
-						Enter(p, "ACME", "121000248", "78", Get<UltraCurrencyEditor>(p, "textBoxAmount").Value);
-						App.Answer<EntryDetailForm>(c => Press(c, "buttonCancel"), f => f != e && f != p);
+						App.Get<CheckBox>(p, "checkBoxPrenote").Checked = true;
+						Assert.False(App.Get<Control>(p, "textBoxAmount").Enabled);
+						App.Get<UltraCurrencyEditor>(p, "textBoxAmount").Value = 9m;
+						App.Get<CheckBox>(p, "checkBoxPrenote").Checked = false;
+						App.Get<CheckBox>(p, "checkBoxPrenote").Checked = true;
+						Enter(p, "ACME", "121000248", "78", App.Get<UltraCurrencyEditor>(p, "textBoxAmount").Value);
+						App.Answer<EntryDetailForm>(c => App.Press(c, "buttonCancel"), f => f != e && f != p);
 					}, f => f != e);
 				});
 				app.Click("ACHBatchNewEntry");
@@ -164,13 +154,13 @@ namespace Tests
 				App.Answer<EntryDetailForm>(e =>
 				{
 					Enter(e, "ACME", "111000025", "77", 5m);
-					Assert.Equal(ignore ? "" : "The routing number is not in the ABA database.", Get<ErrorProvider>(e, "errorProvider1").GetError(Get<Control>(e, "textBoxRoutingNumber")));
-					Assert.Equal("", Get<Control>(e, "textBoxBankName").Text);
+					Assert.Equal(ignore ? "" : "The routing number is not in the ABA database.", App.Get<ErrorProvider>(e, "errorProvider1").GetError(App.Get<Control>(e, "textBoxRoutingNumber")));
+					Assert.Equal("", App.Get<Control>(e, "textBoxBankName").Text);
 					Assert.Equal(ignore ? DialogResult.OK : DialogResult.None, e.DialogResult);
 					if (!ignore)
-						Press(e, "buttonCancel");
+						App.Press(e, "buttonCancel");
 					else
-						App.Answer<EntryDetailForm>(c => Press(c, "buttonCancel"), f => f != e);
+						App.Answer<EntryDetailForm>(c => App.Press(c, "buttonCancel"), f => f != e);
 				});
 				app.Click("ACHBatchNewEntry");
 				Assert.Equal(ignore ? new[] { "111000025" } : new string[0], Rows(app, "SELECT RoutingNumber FROM ACHEntries"));
@@ -187,21 +177,21 @@ namespace Tests
 				{
 					App.Answer<SelectClientBankAccount>(s =>
 					{
-						UltraGrid clients = Get<UltraGrid>(s, "ultraGridClients");
-						Press(s, "buttonOK");
-						Assert.Equal("Select a bank account.", Get<ErrorProvider>(s, "errorProvider1").GetError(clients));
+						UltraGrid clients = App.Get<UltraGrid>(s, "ultraGridClients");
+						App.Press(s, "buttonOK");
+						Assert.Equal("Select a bank account.", App.Get<ErrorProvider>(s, "errorProvider1").GetError(clients));
 						App.ClickRow(clients, clients.Rows[0]);
-						Press(s, "buttonOK");
+						App.Press(s, "buttonOK");
 						Assert.Equal(DialogResult.None, s.DialogResult);
 						clients.Rows[0].Expanded = true;
 						App.ClickRow(clients, clients.Rows[0].ChildBands[0].Rows[0]);
-						Press(s, "buttonOK");
+						App.Press(s, "buttonOK");
 					});
-					Get<UltraTextEditor>(e, "textBoxName").Controls.OfType<Button>().First().PerformClick();
+					App.Get<UltraTextEditor>(e, "textBoxName").Controls.OfType<Button>().First().PerformClick();
 					App.Check();
-					Get<UltraCurrencyEditor>(e, "textBoxAmount").Value = 7m;
-					Press(e, "buttonOK");
-					App.Answer<EntryDetailForm>(c => Press(c, "buttonCancel"), f => f != e);
+					App.Get<UltraCurrencyEditor>(e, "textBoxAmount").Value = 7m;
+					App.Press(e, "buttonOK");
+					App.Answer<EntryDetailForm>(c => App.Press(c, "buttonCancel"), f => f != e);
 				});
 				app.Click("ACHBatchNewEntry");
 
@@ -268,15 +258,15 @@ namespace Tests
 				App.Answer<ImportAchTransactions>(w =>
 				{
 					App.AnswerFile(csv);
-					Press(w, "buttonSelectDataPath");
+					App.Press(w, "buttonSelectDataPath");
 					App.Check();
-					Press(w, "buttonOK");
-					Get<CheckBox>(w, "checkBoxFirstRowHasColNames").Checked = header;
-					UltraGrid map = Get<UltraGrid>(w, "ultraGridImportColumns");
+					App.Press(w, "buttonOK");
+					App.Get<CheckBox>(w, "checkBoxFirstRowHasColNames").Checked = header;
+					UltraGrid map = App.Get<UltraGrid>(w, "ultraGridImportColumns");
 					Assert.Equal(header ? "ID" : "Col4", map.Rows[3].Cells["SourceColumn"].Value);
 					map.Rows[3].Cells["SourceColumn"].Value = "<ignore>";
 					map.Rows[3].Cells["DefaultValue"].Value = "IMPORTED";
-					Press(w, "buttonOK");
+					App.Press(w, "buttonOK");
 				});
 				app.Click("ACHBatchImportEntries");
 
@@ -295,8 +285,8 @@ namespace Tests
 				App.ClickRow(Batches(app), Batches(app).Rows[0]);
 				App.Answer<AddRecurringTransactions>(d =>
 				{
-					Assert.Equal(2, Get<UltraGrid>(d, "ultraGridRecurring").Rows.Count);
-					Press(d, "buttonOK");
+					Assert.Equal(2, App.Get<UltraGrid>(d, "ultraGridRecurring").Rows.Count);
+					App.Press(d, "buttonOK");
 				});
 				app.Click("ACHBatchAddRecurringTransactions");
 

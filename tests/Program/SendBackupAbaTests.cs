@@ -32,11 +32,6 @@ namespace Tests
 				+ "<FtpPassword value='{1}'/><FtpRemotePath value='sub'/><FtpPassiveMode value='{2}'/></Settings>", ftp.Port, password, passive));
 		}
 
-		static T Get<T>(object o, string field)
-		{
-			return (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-		}
-
 		[Theory]
 		[InlineData(true)]
 		[InlineData(false)]
@@ -113,8 +108,8 @@ namespace Tests
 			App.AnswerMessage(DialogResult.Yes, text => Assert.Contains("time consuming", text));
 			App.Answer<UpdateABA>(f =>
 			{
-				Control label = Get<Control>(f, "ultraLabel1");
-				ProgressBar bar = Get<ProgressBar>(f, "ultraProgressBar1");
+				Control label = App.Get<Control>(f, "ultraLabel1");
+				ProgressBar bar = App.Get<ProgressBar>(f, "ultraProgressBar1");
 				label.TextChanged += delegate { shown.Add(label.Text + " " + bar.Value); };
 				if (error != null)
 					App.AnswerMessage(DialogResult.OK, error);
@@ -144,10 +139,10 @@ namespace Tests
 				string bankName = null;
 				App.Answer<EntryDetailForm>(f =>
 				{
-					Get<Control>(f, "textBoxRoutingNumber").Text = "256074974";
-					Get<Button>(f, "buttonOK").PerformClick();
-					bankName = Get<Control>(f, "textBoxBankName").Text;
-					Get<Button>(f, "buttonCancel").PerformClick();
+					App.Get<Control>(f, "textBoxRoutingNumber").Text = "256074974";
+					App.Get<Button>(f, "buttonOK").PerformClick();
+					bankName = App.Get<Control>(f, "textBoxBankName").Text;
+					App.Get<Button>(f, "buttonCancel").PerformClick();
 				});
 				UltraGrid batches = app.Field<UltraGrid>("ultraGridBatches");
 				App.ClickRow(batches, batches.Rows[0]);
@@ -157,13 +152,13 @@ namespace Tests
 				// New bank account: the dialog accepts the number and the account is added.
 				App.Answer<NewBankAccount>(f =>
 				{
-					Get<Control>(f, "textBoxAccountName").Text = "Savings";
-					Get<Control>(f, "textBoxAccountNumber").Text = "777";
-					Get<UltraOptionSet>(f, "ultraOptionCreditDebit").CheckedIndex = 0;
-					Get<Control>(f, "textBoxRoutingNumber").Text = "011000028";
-					Get<Button>(f, "buttonOK").PerformClick();
+					App.Get<Control>(f, "textBoxAccountName").Text = "Savings";
+					App.Get<Control>(f, "textBoxAccountNumber").Text = "777";
+					App.Get<UltraOptionSet>(f, "ultraOptionCreditDebit").CheckedIndex = 0;
+					App.Get<Control>(f, "textBoxRoutingNumber").Text = "011000028";
+					App.Get<Button>(f, "buttonOK").PerformClick();
 					if (f.DialogResult != DialogResult.OK)
-						Get<Button>(f, "buttonCancel").PerformClick();
+						App.Get<Button>(f, "buttonCancel").PerformClick();
 				});
 				UltraGrid clients = app.Field<UltraGrid>("ultraGridClients");
 				App.ClickRow(clients, clients.Rows[0]);

@@ -18,25 +18,20 @@ namespace Tests
 	{
 		const string Batch = "INSERT INTO ACHBatches (StandardEntryClass, Description, EffectiveDate, CreateDate) VALUES ('PPD', 'PAYROLL', '2026-12-14', '2026-12-13')";
 
-		static T Get<T>(object o, string field)
-		{
-			return (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-		}
+		static void Set(Form f, string field, string text) { App.Get<Control>(f, field).Text = text; }
 
-		static void Set(Form f, string field, string text) { Get<Control>(f, field).Text = text; }
-
-		static string Tab(Form f) { return Get<UltraTabControl>(f, "ultraTabControl1").SelectedTab.Key; }
+		static string Tab(Form f) { return App.Get<UltraTabControl>(f, "ultraTabControl1").SelectedTab.Key; }
 
 		// Presses OK/Next with field set to bad: the form stays open on the field's tab with an error on it.
 		static void Refuses(Form f, string field, string bad, string tab)
 		{
-			string good = Get<Control>(f, field).Text;
+			string good = App.Get<Control>(f, field).Text;
 			Set(f, field, bad);
-			Get<Button>(f, "buttonOK").PerformClick();
+			App.Get<Button>(f, "buttonOK").PerformClick();
 			App.Pump(2);
 			Assert.True(f.Visible, field);
 			Assert.Equal(tab, Tab(f));
-			Assert.NotEqual("", Get<ErrorProvider>(f, "errorProvider1").GetError(Get<Control>(f, field)));
+			Assert.NotEqual("", App.Get<ErrorProvider>(f, "errorProvider1").GetError(App.Get<Control>(f, field)));
 			Set(f, field, good);
 		}
 
@@ -47,7 +42,7 @@ namespace Tests
 		{
 			App.Answer<PreferencesWizard>(delegate (PreferencesWizard w)
 			{
-				Button next = Get<Button>(w, "buttonOK");
+				Button next = App.Get<Button>(w, "buttonOK");
 				next.PerformClick();
 				Assert.Equal("Company", Tab(w));
 				Set(w, "textBoxCompanyName", "ACME CORP");
@@ -56,7 +51,7 @@ namespace Tests
 				Refuses(w, "textBoxEIN", "12345678", "Company");
 				next.PerformClick();
 				Assert.Equal("Bank", Tab(w));
-				Get<Button>(w, "buttonBack").PerformClick();
+				App.Get<Button>(w, "buttonBack").PerformClick();
 				Assert.Equal("Company", Tab(w));
 				next.PerformClick();
 				Set(w, "textBoxRoutingNumber", "121000248");
@@ -96,10 +91,10 @@ namespace Tests
 			{
 				App.Answer<Preferences>(delegate (Preferences p)
 				{
-					Assert.Equal("121000248", Get<Control>(p, "textBoxRoutingNumber").Text);
-					Assert.Equal("987654", Get<Control>(p, "textBoxAccountNumber").Text);
-					Assert.Equal("FEDERAL RESERVE", Get<Control>(p, "textBoxDestinationName").Text);
-					Assert.True(Get<CheckBox>(p, "checkBoxAddCRLF").Checked);
+					Assert.Equal("121000248", App.Get<Control>(p, "textBoxRoutingNumber").Text);
+					Assert.Equal("987654", App.Get<Control>(p, "textBoxAccountNumber").Text);
+					Assert.Equal("FEDERAL RESERVE", App.Get<Control>(p, "textBoxDestinationName").Text);
+					Assert.True(App.Get<CheckBox>(p, "checkBoxAddCRLF").Checked);
 					Refuses(p, "textBoxCompanyName", "", "Company");
 					Refuses(p, "textBoxEIN", "1234", "Company");
 					Refuses(p, "textBoxRoutingNumber", "999999999", "Bank");
@@ -109,8 +104,8 @@ namespace Tests
 					Refuses(p, "textBoxDestinationRoutingNumber", "999999999", "ACH");
 					Set(p, "textBoxDestinationRoutingNumber", "121000248");
 					Set(p, "textBoxFtpHostName", "ftp.example.test");
-					Get<CheckBox>(p, "checkBoxAddCRLF").Checked = false;
-					Get<Button>(p, "buttonOK").PerformClick();
+					App.Get<CheckBox>(p, "checkBoxAddCRLF").Checked = false;
+					App.Get<Button>(p, "buttonOK").PerformClick();
 				});
 				app.Click("EditPreferences");
 				Settings settings = app.Field<Settings>("_Settings");
@@ -122,7 +117,7 @@ namespace Tests
 				{
 					Set(p, "textBoxFtpHostName", "other.example.test");
 					Set(p, "textBoxCompanyName", "");
-					Get<Button>(p, "buttonCancel").PerformClick();
+					App.Get<Button>(p, "buttonCancel").PerformClick();
 				});
 				app.Click("EditPreferences");
 				Assert.Equal("ftp.example.test", settings.FtpHostName);
