@@ -104,7 +104,8 @@ namespace Tests
 			Assert.Equal("0000000507", lines[2].Substring(29, 10));
 			Assert.EndsWith("00010000009", lines[3]);
 			Assert.StartsWith("82200000020012100035" + "000000000000" + "000000000507", lines[4]);
-			Assert.StartsWith("9000001000006000000020012100035", lines[5]);
+			// File footer: 1 batch, 1 block of ten (6 records and 4 filler lines), 2 entry and addenda records.
+			Assert.StartsWith("9000001000001000000020012100035", lines[5]);
 			Assert.Equal(new string('9', 94), lines[9]);
 		}
 

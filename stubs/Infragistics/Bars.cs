@@ -20,7 +20,6 @@ namespace Infragistics.Win.UltraWinStatusBar
 	{
 		private readonly UltraStatusBar bar;
 		internal StatusPanelsCollection(UltraStatusBar bar) { this.bar = bar; }
-		public UltraStatusPanel this[int index] { get { return (UltraStatusPanel)List[index]; } }
 		public UltraStatusPanel this[string key]
 		{
 			get
@@ -65,7 +64,7 @@ namespace Infragistics.Win.UltraWinStatusBar
 
 namespace Infragistics.Win.UltraWinProgressBar
 {
-	public enum ProgressBarStyle { Default, Segmented, Continuous, SegmentedPartial }
+	public enum ProgressBarStyle { Default, Continuous }
 
 	public partial class UltraProgressBar : System.Windows.Forms.ProgressBar
 	{

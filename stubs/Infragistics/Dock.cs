@@ -15,7 +15,6 @@ namespace Infragistics.Win.UltraWinDock
 		internal Control Shown;
 		public string Key;
 		public string Text;
-		public bool Closed { get { return Shown != null && !Shown.Visible; } }
 
 		/// <summary>Shows the pane again (after the user closed it).</summary>
 		public void Show()
@@ -40,18 +39,12 @@ namespace Infragistics.Win.UltraWinDock
 	/// <summary>A pane that holds one control.</summary>
 	public partial class DockableControlPane : DockablePaneBase
 	{
-		public DockableControlPane() { }
-		public DockableControlPane(string key, string text, Control control) { Key = key; Text = text; Control = control; }
-		public DockableControlPane(Guid id, Guid parentId, int parentIndex, Guid floatingParentId, int floatingIndex) { }
 		public Control Control;
-		public Rectangle OriginalControlBounds;
-		public Size FlyoutSize;
 	}
 
 	public partial class DockablePanesCollection : CollectionBase
 	{
 		public DockablePaneBase this[int index] { get { return (DockablePaneBase)List[index]; } }
-		public int Add(DockablePaneBase pane) { return List.Add(pane); }
 		public void AddRange(DockablePaneBase[] panes) { foreach (DockablePaneBase p in panes) List.Add(p); }
 	}
 
@@ -59,7 +52,6 @@ namespace Infragistics.Win.UltraWinDock
 	public partial class DockAreaPane : DockablePaneBase
 	{
 		public DockAreaPane(DockedLocation location) { DockedLocation = location; }
-		public DockAreaPane(DockedLocation location, Guid id) : this(location) { }
 		public readonly DockedLocation DockedLocation;
 		public readonly DockablePanesCollection Panes = new DockablePanesCollection();
 		public Size Size = new Size(200, 200);
@@ -67,8 +59,6 @@ namespace Infragistics.Win.UltraWinDock
 
 	public partial class DockAreasCollection : CollectionBase
 	{
-		public DockAreaPane this[int index] { get { return (DockAreaPane)List[index]; } }
-		public int Add(DockAreaPane area) { return List.Add(area); }
 		public void AddRange(DockAreaPane[] areas) { foreach (DockAreaPane a in areas) List.Add(a); }
 	}
 
@@ -77,11 +67,9 @@ namespace Infragistics.Win.UltraWinDock
 		private Control host;
 		private bool built;
 
-		public UltraDockManager() { }
 		public UltraDockManager(IContainer container) { if (container != null) container.Add(this); }
 
 		public readonly DockAreasCollection DockAreas = new DockAreasCollection();
-		public ImageList ImageList;
 		public Control HostControl
 		{
 			get { return host; }

@@ -29,7 +29,6 @@ namespace Infragistics.Win.UltraWinEditors
 	{
 		internal TextEditorControlBase Owner;
 		internal Button Shown;
-		public string Key;
 		public string Text = "";
 		public Appearance Appearance;
 		/// <summary>The editor of the control the button is on.</summary>
@@ -100,7 +99,6 @@ namespace Infragistics.Win.UltraWinEditors
 	{
 		private readonly TextEditorControlBase owner;
 		internal EditorButtonsCollection(TextEditorControlBase owner) { this.owner = owner; }
-		public EditorButtonBase this[int index] { get { return (EditorButtonBase)List[index]; } }
 		public int Add(EditorButtonBase button)
 		{
 			button.Owner = owner;
@@ -250,7 +248,6 @@ namespace Infragistics.Win.UltraWinEditors
 		public ValueListItemsCollection Items { get { return items; } }
 		public Appearance ItemAppearance;
 		public int TextIndentation;
-		public event EventHandler ValueChanged;
 		public new UIElementBorderStyle BorderStyle
 		{
 			get { return borderStyle; }
@@ -266,7 +263,6 @@ namespace Infragistics.Win.UltraWinEditors
 				checkedIndex = value;
 				for (int i = 0; i < Controls.Count; i++)
 					((RadioButton)Controls[i]).Checked = i == value;
-				if (ValueChanged != null) ValueChanged(this, EventArgs.Empty);
 			}
 		}
 

@@ -8,8 +8,6 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinExplorerBar
 {
-	public enum UltraExplorerBarStyle { Default, ExplorerBar, Listbar, OutlookNavigationPane, Toolbox, VisualStudio2005Toolbox }
-
 	public delegate void ItemClickEventHandler(object sender, ItemEventArgs e);
 
 	public partial class ItemEventArgs : EventArgs
@@ -27,17 +25,14 @@ namespace Infragistics.Win.UltraWinExplorerBar
 			get { return enabled; }
 			set { enabled = value; if (Item != null && Item.Group != null && Item.Group.Bar != null) Item.Group.Bar.Invalidate(); }
 		}
-		public Appearance Appearance;
 	}
 
 	public partial class UltraExplorerBarItem
 	{
 		public UltraExplorerBarItem() { Settings = new ItemSettings(); Settings.Item = this; }
-		public UltraExplorerBarItem(string key, string text) : this() { Key = key; Text = text; }
 		public UltraExplorerBarGroup Group { get; internal set; }
 		public string Key;
 		public string Text;
-		public object Tag;
 		public readonly ItemSettings Settings;
 		internal Rectangle Bounds;
 	}
@@ -46,7 +41,6 @@ namespace Infragistics.Win.UltraWinExplorerBar
 	{
 		private readonly UltraExplorerBarGroup group;
 		internal UltraExplorerBarItemsCollection(UltraExplorerBarGroup group) { this.group = group; }
-		public UltraExplorerBarItem this[int index] { get { return (UltraExplorerBarItem)List[index]; } }
 		public UltraExplorerBarItem this[string key]
 		{
 			get
@@ -56,7 +50,6 @@ namespace Infragistics.Win.UltraWinExplorerBar
 				return null;
 			}
 		}
-		public UltraExplorerBarItem Add(string key, string text) { UltraExplorerBarItem i = new UltraExplorerBarItem(key, text); Add(i); return i; }
 		public int Add(UltraExplorerBarItem item) { item.Group = group; return List.Add(item); }
 		public void AddRange(UltraExplorerBarItem[] items) { foreach (UltraExplorerBarItem i in items) Add(i); }
 	}
@@ -64,7 +57,6 @@ namespace Infragistics.Win.UltraWinExplorerBar
 	public partial class UltraExplorerBarGroup
 	{
 		public UltraExplorerBarGroup() { Items = new UltraExplorerBarItemsCollection(this); }
-		public UltraExplorerBarGroup(string key, string text) : this() { Key = key; Text = text; }
 		public UltraExplorerBar Bar { get; internal set; }
 		public string Key;
 		public string Text;
@@ -79,7 +71,6 @@ namespace Infragistics.Win.UltraWinExplorerBar
 	{
 		private readonly UltraExplorerBar bar;
 		internal UltraExplorerBarGroupsCollection(UltraExplorerBar bar) { this.bar = bar; }
-		public UltraExplorerBarGroup this[int index] { get { return (UltraExplorerBarGroup)List[index]; } }
 		public UltraExplorerBarGroup this[string key]
 		{
 			get
@@ -89,7 +80,6 @@ namespace Infragistics.Win.UltraWinExplorerBar
 				return null;
 			}
 		}
-		public UltraExplorerBarGroup Add(string key, string text) { UltraExplorerBarGroup g = new UltraExplorerBarGroup(key, text); Add(g); return g; }
 		public int Add(UltraExplorerBarGroup group) { group.Bar = bar; bar.Invalidate(); return List.Add(group); }
 		public void AddRange(UltraExplorerBarGroup[] groups) { foreach (UltraExplorerBarGroup g in groups) Add(g); }
 	}
@@ -111,8 +101,6 @@ namespace Infragistics.Win.UltraWinExplorerBar
 
 		public readonly UltraExplorerBarGroupsCollection Groups;
 		public IUIElementDrawFilter DrawFilter;
-		public UltraExplorerBarStyle Style;
-		public ImageList ImageListSmall, ImageListLarge;
 		public event ItemClickEventHandler ItemClick;
 
 		protected override void OnPaint(PaintEventArgs e)

@@ -7,8 +7,8 @@ using Infragistics.Win.UltraWinEditors;
 
 namespace Infragistics.Win.UltraWinMaskedEdit
 {
-	public enum EditAsType { UseSpecifiedMask, String, Integer, Numeric, Double, Currency, Date, Time, DateTime }
-	public enum MaskMode { Raw, IncludeLiterals, IncludePromptChars, IncludeBoth, IncludeLiteralsWithPadding }
+	public enum EditAsType { UseSpecifiedMask, String, Integer, Numeric, Double, Currency, Date, DateTime }
+	public enum MaskMode { Raw, IncludeLiterals, IncludePromptChars, IncludeBoth }
 
 	/// <summary>A text box with an input mask ('#' a digit); Text is given as DataMode says (Raw: no literals).</summary>
 	public partial class UltraMaskedEdit : TextEditorControlBase

@@ -8,15 +8,14 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinTabControl
 {
-	public enum UltraTabControlStyle { Default, Office2003, VisualStudio, VisualStudio2005, PropertyPage, PropertyPage2003, Wizard, Flat, Excel }
+	public enum UltraTabControlStyle { Default, Office2003, VisualStudio2005, Wizard, Flat }
 
 	public delegate void ActiveTabChangedEventHandler(object sender, ActiveTabChangedEventArgs e);
 
 	public partial class ActiveTabChangedEventArgs : EventArgs
 	{
-		public ActiveTabChangedEventArgs(UltraTab tab, UltraTab previousTab) { Tab = tab; PreviousActiveTab = previousTab; }
+		public ActiveTabChangedEventArgs(UltraTab tab) { Tab = tab; }
 		public readonly UltraTab Tab;
-		public readonly UltraTab PreviousActiveTab;
 	}
 
 	public partial class UltraTab
@@ -43,8 +42,6 @@ namespace Infragistics.Win.UltraWinTabControl
 			}
 		}
 		public int IndexOf(UltraTab tab) { return List.IndexOf(tab); }
-		public UltraTab Add(string key, string text) { UltraTab t = new UltraTab(); t.Key = key; t.Text = text; Add(t); return t; }
-		public void Add(UltraTab tab) { tab.Owner = owner; List.Add(tab); owner.TabsChanged(); }
 		public void AddRange(UltraTab[] tabs) { foreach (UltraTab t in tabs) { t.Owner = owner; List.Add(t); } owner.TabsChanged(); }
 	}
 
@@ -84,22 +81,19 @@ namespace Infragistics.Win.UltraWinTabControl
 
 		private int Top0 { get { return style == UltraTabControlStyle.Wizard ? 0 : HeaderHeight; } }
 
-		public UltraTab ActiveTab { get { return selected; } set { SelectedTab = value; } }
-
 		public UltraTab SelectedTab
 		{
 			get { return selected; }
 			set
 			{
 				if (value == selected || value == null) return;
-				UltraTab previous = selected;
 				selected = value;
 				foreach (UltraTab t in Tabs)
 					if (t.TabPage != null && t != value) t.TabPage.Visible = false;
 				if (value.TabPage != null) { value.TabPage.Visible = true; value.TabPage.BringToFront(); }
 				PerformLayout();
 				Invalidate();
-				if (ActiveTabChanged != null) ActiveTabChanged(this, new ActiveTabChangedEventArgs(value, previous));
+				if (ActiveTabChanged != null) ActiveTabChanged(this, new ActiveTabChangedEventArgs(value));
 			}
 		}
 

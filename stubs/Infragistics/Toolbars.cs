@@ -10,7 +10,7 @@ using System.Windows.Forms;
 namespace Infragistics.Win.UltraWinToolbars
 {
 	public enum DockedPosition { Top, Bottom, Left, Right, Floating }
-	public enum ToolDisplayStyle { Default, ImageOnlyOnToolbars, TextOnlyAlways, TextOnlyInMenus, ImageAndText, DefaultForToolType }
+	public enum ToolDisplayStyle { Default, ImageAndText }
 
 	public delegate void ToolClickEventHandler(object sender, ToolClickEventArgs e);
 
@@ -66,7 +66,6 @@ namespace Infragistics.Win.UltraWinToolbars
 
 	public partial class ToolsCollection : CollectionBase
 	{
-		public ToolBase this[int index] { get { return (ToolBase)List[index]; } }
 		public ToolBase this[string key]
 		{
 			get
@@ -76,8 +75,6 @@ namespace Infragistics.Win.UltraWinToolbars
 				return null;
 			}
 		}
-		public bool Exists(string key) { return this[key] != null; }
-		public int Add(ToolBase tool) { return List.Add(tool); }
 		public void AddRange(ToolBase[] tools) { foreach (ToolBase t in tools) List.Add(t); }
 	}
 
@@ -97,11 +94,9 @@ namespace Infragistics.Win.UltraWinToolbars
 
 	public partial class UltraToolbar
 	{
-		public UltraToolbar(string key) { Key = key; Text = key; }
-		public readonly string Key;
+		public UltraToolbar(string key) { Text = key; }
 		public string Text;
 		public int DockedColumn, DockedRow;
-		public DockedPosition DockedPosition = DockedPosition.Top;
 		public bool IsMainMenuBar, ShowInToolbarList = true, Visible = true;
 		public readonly ToolbarSettings Settings = new ToolbarSettings();
 		public readonly ToolsCollection Tools = new ToolsCollection();
@@ -109,17 +104,6 @@ namespace Infragistics.Win.UltraWinToolbars
 
 	public partial class ToolbarsCollection : CollectionBase
 	{
-		public UltraToolbar this[int index] { get { return (UltraToolbar)List[index]; } }
-		public UltraToolbar this[string key]
-		{
-			get
-			{
-				foreach (UltraToolbar t in List)
-					if (t.Key == key) return t;
-				return null;
-			}
-		}
-		public int Add(UltraToolbar toolbar) { return List.Add(toolbar); }
 		public void AddRange(UltraToolbar[] toolbars) { foreach (UltraToolbar t in toolbars) List.Add(t); }
 	}
 
@@ -142,7 +126,6 @@ namespace Infragistics.Win.UltraWinToolbars
 		private Control container;
 		private bool built;
 
-		public UltraToolbarsManager() { }
 		public UltraToolbarsManager(IContainer container) { if (container != null) container.Add(this); }
 
 		public readonly ToolsCollection Tools = new ToolsCollection();

@@ -13,13 +13,13 @@ namespace Infragistics.Win.UltraWinGrid
 	public enum AllowGroupMoving { Default, NotAllowed, WithinBand }
 	public enum AllowGroupSwapping { Default, NotAllowed, WithinBand }
 	public enum AllowRowSummaries { Default, False, True }
-	public enum CardStyle { StandardLabels, MergedLabels, Compressed, VariableHeight }
-	public enum CellClickAction { Default, Edit, RowSelect, CellSelect }
+	public enum CardStyle { StandardLabels }
+	public enum CellClickAction { Default, Edit, RowSelect }
 	public enum ColumnStyle { Default, Edit, CheckBox, DropDown, DropDownList, DropDownValidate }
 	public enum HeaderClickAction { Default, Select, SortSingle, SortMulti }
 	public enum ScrollStyle { Deferred, Immediate }
 	public enum SelectType { Default, None, Single, Extended }
-	public enum SortIndicator { None, Ascending, Descending, Disabled }
+	public enum SortIndicator { None, Ascending, Disabled }
 	public enum ViewStyle { SingleBand, MultiBand }
 	public enum SummaryType { Sum, Count }
 
@@ -29,8 +29,6 @@ namespace Infragistics.Win.UltraWinGrid
 
 	public class RowEventArgs : EventArgs
 	{
-		public RowEventArgs(UltraGridRow row) { Row = row; }
-		public UltraGridRow Row { get; private set; }
 	}
 
 	public class BeforeCellUpdateEventArgs : CancelEventArgs
@@ -42,8 +40,6 @@ namespace Infragistics.Win.UltraWinGrid
 
 	public class AfterSelectChangeEventArgs : EventArgs
 	{
-		public AfterSelectChangeEventArgs(Type type) { Type = type; }
-		public Type Type { get; private set; }
 	}
 
 	/// <summary>Behaviour settings of a layout or a band; a band's Default values fall back to the layout's.</summary>
@@ -97,7 +93,6 @@ namespace Infragistics.Win.UltraWinGrid
 	public class BandsSerializerCollection : CollectionBase
 	{
 		internal event EventHandler Changed;
-		public UltraGridBand this[int index] { get { return (UltraGridBand)List[index]; } }
 		public void Add(UltraGridBand band) { List.Add(band); if (Changed != null) Changed(this, EventArgs.Empty); }
 	}
 
@@ -115,15 +110,12 @@ namespace Infragistics.Win.UltraWinGrid
 				return List;
 			}
 		}
-		public int Count { get { return Items.Count; } }
 		public UltraGridBand this[int index] { get { return Items[index]; } }
-		public UltraGridBand this[string key] { get { return Items.Find(b => b.Key == key); } }
 		public IEnumerator GetEnumerator() { return Items.GetEnumerator(); }
 	}
 
 	public class UltraGridLayoutsCollection : CollectionBase
 	{
-		public UltraGridLayout this[int index] { get { return (UltraGridLayout)List[index]; } }
 		public void Add(UltraGridLayout layout) { List.Add(layout); }
 	}
 
@@ -199,7 +191,6 @@ namespace Infragistics.Win.UltraWinGrid
 		readonly UltraGridBand band;
 		readonly List<UltraGridColumn> list = new List<UltraGridColumn>();
 		internal ColumnsCollection(UltraGridBand band) { this.band = band; }
-		public int Count { get { return list.Count; } }
 		public UltraGridColumn this[int index] { get { return list[index]; } }
 		public UltraGridColumn this[string key]
 		{
@@ -231,7 +222,6 @@ namespace Infragistics.Win.UltraWinGrid
 		public UltraGridColumn(string key, int index, object valueList, int sortIndex, SortIndicator sortIndicator, bool hidden) : this(key)
 		{
 			if (valueList is int) ValueListId = (int)valueList;
-			SortIndicator = sortIndicator;
 			Hidden = hidden;
 		}
 		public string Key { get; private set; }
@@ -243,7 +233,6 @@ namespace Infragistics.Win.UltraWinGrid
 		public int Width;
 		public string Format;
 		public ColumnStyle Style;
-		public SortIndicator SortIndicator;
 		public Appearance CellAppearance;
 		public IValueList ValueList;
 
@@ -305,8 +294,7 @@ namespace Infragistics.Win.UltraWinGrid
 
 	public class SummarySettings
 	{
-		internal SummarySettings(string key, SummaryType type, UltraGridColumn column) { Key = key; SummaryType = type; SourceColumn = column; }
-		public string Key { get; private set; }
+		internal SummarySettings(SummaryType type, UltraGridColumn column) { SummaryType = type; SourceColumn = column; }
 		public SummaryType SummaryType;
 		public UltraGridColumn SourceColumn;
 		public string DisplayFormat;
@@ -334,11 +322,9 @@ namespace Infragistics.Win.UltraWinGrid
 		readonly List<SummarySettings> list = new List<SummarySettings>();
 		internal SummarySettingsCollection(UltraGridBand band) { this.band = band; }
 		public int Count { get { return list.Count; } }
-		public SummarySettings this[int index] { get { return list[index]; } }
-		public SummarySettings this[string key] { get { return list.Find(s => s.Key == key); } }
 		public SummarySettings Add(string key, SummaryType summaryType, UltraGridColumn sourceColumn)
 		{
-			SummarySettings s = new SummarySettings(key, summaryType, sourceColumn);
+			SummarySettings s = new SummarySettings(summaryType, sourceColumn);
 			list.Add(s);
 			if (band.Grid != null) band.Grid.Invalidate();
 			return s;
@@ -353,7 +339,6 @@ namespace Infragistics.Win.UltraWinGrid
 		internal RowsCollection(List<UltraGridRow> list) { this.list = list; }
 		public int Count { get { return list.Count; } }
 		public UltraGridRow this[int index] { get { return list[index]; } }
-		internal int IndexOf(UltraGridRow row) { return list.IndexOf(row); }
 		public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
 	}
 
@@ -374,7 +359,6 @@ namespace Infragistics.Win.UltraWinGrid
 		{
 			foreach (UltraGridBand b in row.Band.ChildBandList()) list.Add(new UltraGridChildBand(row, b));
 		}
-		public int Count { get { return list.Count; } }
 		public UltraGridChildBand this[int index] { get { return list[index]; } }
 		public UltraGridChildBand this[string key] { get { return list.Find(c => c.Key == key); } }
 		public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
@@ -393,18 +377,9 @@ namespace Infragistics.Win.UltraWinGrid
 		public UltraGridRow ParentRow { get; private set; }
 		public CellsCollection Cells { get; private set; }
 		public ChildBandsCollection ChildBands { get { return new ChildBandsCollection(this); } }
-		public object ListObject { get { return DataRow; } }
 		public bool Expanded;
 		internal int ChildVersion = -1;
 		internal Dictionary<UltraGridBand, RowsCollection> ChildCache;
-		public bool Selected
-		{
-			get { return Grid.Selected.Rows.Contains(this); }
-		}
-		public int Index
-		{
-			get { return (ParentRow == null ? Grid.Rows : Grid.ChildRows(ParentRow, Band)).IndexOf(this); }
-		}
 		internal bool IsGone { get { return DataRow.RowState == DataRowState.Deleted || DataRow.RowState == DataRowState.Detached; } }
 
 		/// <summary>Expands this row and every row under it.</summary>
@@ -415,8 +390,6 @@ namespace Infragistics.Win.UltraWinGrid
 				foreach (UltraGridRow r in cb.Rows) r.ExpandAll();
 			Grid.Invalidate();
 		}
-		public void CollapseAll() { Expanded = false; Grid.Invalidate(); }
-		public bool Delete() { return Delete(false); }
 		/// <summary>Deletes the bound row (asking first unless noPrompt), then raises AfterRowsDeleted.</summary>
 		public bool Delete(bool noPrompt) { return Grid.DeleteRows(new List<UltraGridRow> { this }, noPrompt); }
 	}
@@ -426,9 +399,7 @@ namespace Infragistics.Win.UltraWinGrid
 		readonly UltraGridRow row;
 		internal CellsCollection(UltraGridRow row) { this.row = row; }
 		public UltraGridCell this[string key] { get { return new UltraGridCell(row, row.Band.Columns[key]); } }
-		public UltraGridCell this[int index] { get { return new UltraGridCell(row, row.Band.Columns[index]); } }
 		public UltraGridCell this[UltraGridColumn column] { get { return new UltraGridCell(row, column); } }
-		public int Count { get { return row.Band.Columns.Count; } }
 	}
 
 	public class UltraGridCell
@@ -436,14 +407,12 @@ namespace Infragistics.Win.UltraWinGrid
 		internal UltraGridCell(UltraGridRow row, UltraGridColumn column) { Row = row; Column = column; }
 		public UltraGridRow Row { get; private set; }
 		public UltraGridColumn Column { get; private set; }
-		public UltraGridBand Band { get { return Row.Band; } }
 		/// <summary>The bound row's value. Setting it raises BeforeCellUpdate, writes the row, then raises AfterRowUpdate.</summary>
 		public object Value
 		{
 			get { return Column.DataColumn == null ? null : Row.DataRow[Column.DataColumn]; }
 			set { Row.Grid.UpdateCell(this, value); }
 		}
-		public string Text { get { return Column.GetText(Value); } }
 	}
 
 	public class SelectedRowsCollection : IEnumerable
@@ -451,7 +420,6 @@ namespace Infragistics.Win.UltraWinGrid
 		internal readonly List<UltraGridRow> List = new List<UltraGridRow>();
 		public int Count { get { return List.Count; } }
 		public UltraGridRow this[int index] { get { return List[index]; } }
-		public bool Contains(UltraGridRow row) { return List.Contains(row); }
 		/// <summary>Enumerates a copy, so callers may delete the rows while they walk the selection.</summary>
 		public IEnumerator GetEnumerator() { return List.ToArray().GetEnumerator(); }
 	}

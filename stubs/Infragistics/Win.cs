@@ -11,18 +11,18 @@ namespace Infragistics.Win
 	public enum DefaultableBoolean { Default, True, False }
 	public enum HAlign { Default, Left, Center, Right }
 	public enum VAlign { Default, Top, Middle, Bottom }
-	public enum Alpha { Default, UseAlphaLevel, Opaque, Transparent }
+	public enum Alpha { Default, UseAlphaLevel, Transparent }
 	public enum AlphaBlendMode { Default, Disabled, Standard, Optimized }
 	public enum GradientStyle { Default, None, Vertical, Horizontal }
-	public enum UIElementButtonStyle { Default, Button, Button3D, Flat, PopupBorderless, Borderless, ButtonSoft, Button3DOld, FlatBorderless, Office2000Button, Office2000ButtonBold, Office2003Button, Office2003ToolbarButton, WindowsXPCommandButton, WindowsVista, FormDefaultButton, Automatic }
-	public enum UIElementBorderStyle { Default, None, Dotted, Dashed, Solid, Inset, Raised, Etched, InsetSoft, RaisedSoft, Rounded1, Rounded2, Rounded3, Rounded4, TwoColor, WindowsVista, Glossy, GlossyShadowHighlighted }
+	public enum UIElementButtonStyle { Default, Button, Flat, Borderless, Office2000ButtonBold, Office2003Button, WindowsXPCommandButton, WindowsVista, FormDefaultButton, Automatic }
+	public enum UIElementBorderStyle { Default, None, Dashed, Solid, Raised, Etched, InsetSoft, Rounded2, WindowsVista, Glossy, GlossyShadowHighlighted }
 	public enum EmbeddableElementDisplayStyle { Default, Standard, Flat, Office2000, Office2003, Office2007, VisualStudio2005 }
-	public enum ButtonDisplayStyle { Always, OnMouseEnter, OnMouseEnterOrFocus, OnFocus, Never }
+	public enum ButtonDisplayStyle { Always, OnMouseEnter, Never }
 	public enum DropDownStyle { Default, DropDown, DropDownList }
-	public enum TextTrimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
-	public enum TextPlacement { Default, LeftOfImage, RightOfImage, AboveImage, BelowImage }
+	public enum TextTrimming { Default, None, EllipsisCharacter, EllipsisWord }
+	public enum TextPlacement { Default, BelowImage }
 	[Flags]
-	public enum DrawPhase { None = 0, BeforeDrawElement = 1, BeforeDrawBackColor = 2, AfterDrawBackColor = 4, BeforeDrawImage = 8, AfterDrawImage = 16, AfterDrawElement = 32 }
+	public enum DrawPhase { None = 0, AfterDrawImage = 16 }
 
 	public partial class FontData
 	{
@@ -76,7 +76,6 @@ namespace Infragistics.Win
 
 	public partial class AppearancesCollection : CollectionBase
 	{
-		public Appearance this[int index] { get { return (Appearance)List[index]; } }
 		public Appearance this[string key]
 		{
 			get
@@ -95,7 +94,6 @@ namespace Infragistics.Win
 	{
 		public ValueListItem() { }
 		public ValueListItem(object dataValue) { DataValue = dataValue; }
-		public ValueListItem(object dataValue, string displayText) { DataValue = dataValue; DisplayText = displayText; }
 		public object DataValue;
 		private string displayText;
 		public string DisplayText
@@ -103,7 +101,6 @@ namespace Infragistics.Win
 			get { return displayText ?? (DataValue == null ? "" : DataValue.ToString()); }
 			set { displayText = value; }
 		}
-		public object Tag;
 		public override string ToString() { return DisplayText; }
 	}
 
@@ -113,7 +110,6 @@ namespace Infragistics.Win
 		public ValueListItem this[int index] { get { return (ValueListItem)List[index]; } }
 		public ValueListItem Add(ValueListItem item) { List.Add(item); return item; }
 		public ValueListItem Add(object dataValue) { return Add(new ValueListItem(dataValue)); }
-		public ValueListItem Add(object dataValue, string displayText) { return Add(new ValueListItem(dataValue, displayText)); }
 		public void AddRange(ValueListItem[] items) { foreach (ValueListItem i in items) List.Add(i); }
 		public int IndexOf(ValueListItem item) { return List.IndexOf(item); }
 		/// <summary>The item whose DataValue equals the value, or null.</summary>
@@ -131,12 +127,10 @@ namespace Infragistics.Win
 
 	public partial interface IValueList
 	{
-		string GetText(object dataValue);
 	}
 
 	public partial class ValueList : IValueList
 	{
-		public ValueList() { }
 		public ValueList(int id) { }
 		public string Key;
 		public readonly ValueListItemsCollection ValueListItems = new ValueListItemsCollection();
@@ -160,7 +154,6 @@ namespace Infragistics.Win
 			}
 		}
 		public ValueList Add(ValueList valueList) { List.Add(valueList); return valueList; }
-		public ValueList Add(string key) { ValueList v = new ValueList(); v.Key = key; return Add(v); }
 		public void AddRange(IValueList[] lists) { foreach (IValueList v in lists) List.Add(v); }
 	}
 

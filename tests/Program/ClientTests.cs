@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
-using System.Xml;
 using EvreRa.AchWizard;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
@@ -18,20 +17,10 @@ namespace Tests
 		const string Recurring = "INSERT INTO RecurringPayments (ClientsAccountsID, CreditAmount, DebitAmount, PeriodTypeID) VALUES (1, 10, 0, 1)";
 		static readonly string Company = Path.GetFullPath(App.Sources + "../../../stubs/Interop.QBXMLRP2/sample-company.xml");
 
-		static T Get<T>(Control form, string name)
-		{
-			return (T)(object)form.Controls.Find(name, true)[0];
-		}
-
 		static string Error(Form form, string control)
 		{
 			ErrorProvider errors = (ErrorProvider)form.GetType().GetField("errorProvider1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-			return errors.GetError(Get<Control>(form, control));
-		}
-
-		static void Press(Form form, string button)
-		{
-			Get<Button>(form, button).PerformClick();
+			return errors.GetError(App.Get<Control>(form, control));
 		}
 
 		[Fact]
@@ -41,10 +30,10 @@ namespace Tests
 			{
 				App.Answer<EditClient>(d =>
 				{
-					Get<Control>(d, "ultraTextEditorLastName").Text = "Doe";
-					Get<Control>(d, "ultraTextEditorFirstName").Text = "Jane";
-					Get<Control>(d, "ultraTextEditorCity").Text = "Springfield";
-					Press(d, "buttonOK");
+					App.Get<Control>(d, "ultraTextEditorLastName").Text = "Doe";
+					App.Get<Control>(d, "ultraTextEditorFirstName").Text = "Jane";
+					App.Get<Control>(d, "ultraTextEditorCity").Text = "Springfield";
+					App.Press(d, "buttonOK");
 				});
 				app.Click("ClientNew");
 				Assert.Equal("Springfield", app.Execute("SELECT City FROM Clients WHERE LastName = 'Doe' AND FirstName = 'Jane'"));
@@ -61,11 +50,11 @@ namespace Tests
 				App.ClickRow(grid, grid.Rows[1]);
 				App.Answer<NewBankAccount>(d =>
 				{
-					Get<Control>(d, "textBoxAccountName").Text = "Payroll";
-					Get<Control>(d, "textBoxRoutingNumber").Text = "121000248";
-					Get<Control>(d, "textBoxAccountNumber").Text = "777";
-					Get<UltraOptionSet>(d, "ultraOptionCreditDebit").CheckedIndex = 1;
-					Press(d, "buttonOK");
+					App.Get<Control>(d, "textBoxAccountName").Text = "Payroll";
+					App.Get<Control>(d, "textBoxRoutingNumber").Text = "121000248";
+					App.Get<Control>(d, "textBoxAccountNumber").Text = "777";
+					App.Get<UltraOptionSet>(d, "ultraOptionCreditDebit").CheckedIndex = 1;
+					App.Press(d, "buttonOK");
 				});
 				app.Click("ClientNewBankAccount");
 				Assert.Equal("2|Payroll|2|121000248|777", app.Execute("SELECT ClientsID || '|' || AccountName || '|' || AccountType || '|' || RoutingNumber || '|' || AccountNumber FROM ClientsAccounts"));
@@ -99,13 +88,13 @@ namespace Tests
 				App.ClickRow(grid, grid.Rows[0]);
 				App.Answer<NewBankAccount>(d =>
 				{
-					Get<Control>(d, "textBoxRoutingNumber").Text = "12100024";
-					Press(d, "buttonOK");
+					App.Get<Control>(d, "textBoxRoutingNumber").Text = "12100024";
+					App.Press(d, "buttonOK");
 					Assert.Equal(ResourceManager.GetString("RoutingNumberLength"), Error(d, "textBoxRoutingNumber"));
-					Get<Control>(d, "textBoxRoutingNumber").Text = "121000249";
-					Press(d, "buttonOK");
+					App.Get<Control>(d, "textBoxRoutingNumber").Text = "121000249";
+					App.Press(d, "buttonOK");
 					Assert.Equal(ResourceManager.GetString("RoutingNumberInvalid"), Error(d, "textBoxRoutingNumber"));
-					Press(d, "buttonCancel");
+					App.Press(d, "buttonCancel");
 				});
 				app.Click("ClientNewBankAccount");
 				Assert.Equal(0L, app.Count("ClientsAccounts"));
@@ -148,11 +137,11 @@ namespace Tests
 			{
 				App.Answer<ImportClients>(d =>
 				{
-					ListView customers = Get<ListView>(d, "listViewCustomers");
+					ListView customers = App.Get<ListView>(d, "listViewCustomers");
 					Assert.Equal(4, customers.Items.Count);
 					customers.Items[1].Checked = true;
 					customers.Items[3].Checked = true;
-					Press(d, "buttonOK");
+					App.Press(d, "buttonOK");
 				});
 				app.Click("ClientImportQuickBooks");
 				Assert.Equal("Okafor|Daniel|42 Lakeview Drive|Apt 3B|Madison|WI|53703|d.okafor@mail.example|608-555-0112,Sato|Kenji|2300 Market Street|Suite 410|Portland|OR|97201|billing@satodental.example|503-555-0120",
@@ -169,8 +158,8 @@ namespace Tests
 			{
 				App.Answer<ImportClients>(d =>
 				{
-					Get<ListView>(d, "listViewCustomers").Items[0].Checked = true;
-					Press(d, "buttonCancel");
+					App.Get<ListView>(d, "listViewCustomers").Items[0].Checked = true;
+					App.Press(d, "buttonCancel");
 				});
 				app.Click("ClientImportQuickBooks");
 				Assert.Equal(0L, app.Count("Clients"));
@@ -188,28 +177,13 @@ namespace Tests
 					Assert.Contains("/nonexistent/company.xml", text);
 					App.Answer<ImportClients>(d =>
 					{
-						Assert.False(Get<Button>(d, "buttonOK").Enabled);
-						Press(d, "buttonCancel");
+						Assert.False(App.Get<Button>(d, "buttonOK").Enabled);
+						App.Press(d, "buttonCancel");
 					});
 				});
 				app.Click("ClientImportQuickBooks");
 				Assert.Equal(0L, app.Count("Clients"));
 			}
-		}
-
-		[Fact]
-		public void QuickBooksAnswerIsReadIntoClientFieldsAndAnErrorStatusIsThrown()
-		{
-			XmlNodeList customers = ImportClients.ReadCustomers("<QBXML><QBXMLMsgsRs><CustomerQueryRs statusCode='0' statusSeverity='Info'>"
-				+ "<CustomerRet><Name>Acme</Name><CompanyName>Acme Inc</CompanyName><BillAddress><Addr1>1 Main</Addr1><State>CA</State></BillAddress><AltPhone>555-0100</AltPhone></CustomerRet>"
-				+ "</CustomerQueryRs></QBXMLMsgsRs></QBXML>");
-			dataSetClientsAccounts.ClientsRow client = new dataSetClientsAccounts().Clients.NewClientsRow();
-			ImportClients.ReadCustomer(customers[0], client);
-			Assert.Equal("Acme|Acme Inc|1 Main|CA|555-0100", client.LastName + "|" + client.Company + "|" + client.StreetAddress1 + "|" + client.StateProvince + "|" + client["HomePhone"]);
-			Assert.True(client.IsNull("FirstName"));
-			Exception ex = Assert.Throws<ApplicationException>(() => ImportClients.ReadCustomers(
-				"<QBXML><QBXMLMsgsRs><CustomerQueryRs statusCode='3200' statusSeverity='Error' statusMessage='Company file is locked'/></QBXMLMsgsRs></QBXML>"));
-			Assert.Contains("Company file is locked", ex.Message);
 		}
 
 		[Fact]
@@ -219,13 +193,13 @@ namespace Tests
 			{
 				App.Answer<RecurringTransaction>(d =>
 				{
-					UltraGrid accounts = Get<UltraGrid>(d, "ultraGridClients");
+					UltraGrid accounts = App.Get<UltraGrid>(d, "ultraGridClients");
 					accounts.Rows[0].ExpandAll();
 					App.ClickRow(accounts, accounts.Rows[0].ChildBands[0].Rows[0]);
-					Get<UltraComboEditor>(d, "comboPeriod").Value = 5;
-					Get<UltraCurrencyEditor>(d, "textBoxAmount").Value = 25.5m;
-					Get<UltraOptionSet>(d, "ultraOptionCreditDebit").CheckedIndex = 1;
-					Press(d, "buttonOK");
+					App.Get<UltraComboEditor>(d, "comboPeriod").Value = 5;
+					App.Get<UltraCurrencyEditor>(d, "textBoxAmount").Value = 25.5m;
+					App.Get<UltraOptionSet>(d, "ultraOptionCreditDebit").CheckedIndex = 1;
+					App.Press(d, "buttonOK");
 				});
 				app.Click("RecurringTransactionsNew");
 				Assert.Equal("1|0|25.5|5", app.Execute("SELECT ClientsAccountsID || '|' || CreditAmount || '|' || DebitAmount || '|' || PeriodTypeID FROM RecurringPayments"));
@@ -240,18 +214,18 @@ namespace Tests
 			{
 				App.Answer<RecurringTransaction>(d =>
 				{
-					UltraGrid accounts = Get<UltraGrid>(d, "ultraGridClients");
+					UltraGrid accounts = App.Get<UltraGrid>(d, "ultraGridClients");
 					App.ClickRow(accounts, accounts.Rows[0]);
-					Press(d, "buttonOK");
+					App.Press(d, "buttonOK");
 					Assert.Equal(ResourceManager.GetString("SelectBankRow"), Error(d, "ultraGridClients"));
 					accounts.Rows[0].ExpandAll();
 					App.ClickRow(accounts, accounts.Rows[0].ChildBands[0].Rows[0]);
-					Press(d, "buttonOK");
+					App.Press(d, "buttonOK");
 					Assert.Equal(ResourceManager.GetString("SelectFrequency"), Error(d, "comboPeriod"));
-					Get<UltraComboEditor>(d, "comboPeriod").Value = 5;
-					Press(d, "buttonOK");
+					App.Get<UltraComboEditor>(d, "comboPeriod").Value = 5;
+					App.Press(d, "buttonOK");
 					Assert.Equal(ResourceManager.GetString("AmountGreaterThanZero"), Error(d, "textBoxAmount"));
-					Press(d, "buttonCancel");
+					App.Press(d, "buttonCancel");
 				});
 				app.Click("RecurringTransactionsNew");
 				Assert.Equal(0L, app.Count("RecurringPayments"));

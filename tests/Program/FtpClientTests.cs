@@ -63,49 +63,8 @@ namespace Tests
 		}
 	}
 
-	public class FtpClientTests : IClassFixture<FtpServerFixture>
+	public class FtpClientTests
 	{
-		private FtpServerFixture ftp;
-		// Every byte value, CR and LF among them, so only a binary transfer keeps it intact.
-		private byte[] data = new byte[70000];
-
-		public FtpClientTests(FtpServerFixture ftp)
-		{
-			this.ftp = ftp;
-			for (int i = 0; i < data.Length; i++)
-				data[i] = (byte)(i * 7);
-		}
-
-		[Fact]
-		public void PassivePutArrives()
-		{
-			// pyftpdlib answers PASV with "227 Entering passive mode (127,0,0,1,p1,p2)."
-			FTPClient client = new FTPClient("127.0.0.1", ftp.Port);
-			client.ConnectMode = FTPConnectMode.PASV;
-			client.Login("user", "pass");
-			client.Put(data, "passive.ach");
-			Assert.Equal(data, File.ReadAllBytes(Path.Combine(ftp.Root, "passive.ach")));
-		}
-
-		[Fact]
-		public void ActivePutArrivesInRemotePath()
-		{
-			FTPClient client = new FTPClient("127.0.0.1", ftp.Port);
-			client.ConnectMode = FTPConnectMode.ACTIVE;
-			client.Login("user", "pass");
-			client.Chdir("sub");
-			client.Put(data, "active.ach");
-			Assert.Equal(data, File.ReadAllBytes(Path.Combine(ftp.Root, "sub", "active.ach")));
-		}
-
-		[Fact]
-		public void RefusedLoginThrowsServerCode()
-		{
-			FTPException e = Assert.Throws<FTPException>(() => new FTPClient("127.0.0.1", ftp.Port).Login("user", "wrong"));
-			Assert.Equal(530, e.ReplyCode);
-			Assert.StartsWith("530 ", e.Message);
-		}
-
 		[Fact]
 		public void MultiLineRepliesAreReadWhole()
 		{

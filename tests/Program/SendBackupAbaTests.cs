@@ -14,7 +14,7 @@ namespace Tests
 {
 	// Send ACH file by FTP, Backup database and Update ABA database, started from the menu.
 	// Update ABA needs the Fed directory stand-in (stubs/FedDirectory/server.py) and its hosts line;
-	// .ci/run starts both.
+	// test.sh adds the one and starts the other.
 	public class SendBackupAbaTests : IClassFixture<FtpServerFixture>
 	{
 		const string Batches = "INSERT INTO ACHBatches (StandardEntryClass, Description, EffectiveDate, CreateDate) VALUES ('PPD', 'PAYROLL', '2026-12-14', '2026-12-13'), ('PPD', 'RENT', '2026-12-14', '2026-12-13')";

@@ -173,9 +173,8 @@ namespace Tests
 			{
 				DockablePaneBase pane = app.Field<UltraDockManager>("ultraDockManager1").PaneFromKey("CommonTasks");
 				pane.Close();
-				Assert.True(pane.Closed);
+				Assert.False(app.Field<UltraExplorerBar>("ultraExplorerBar1").Visible);
 				app.Click("ViewCommonTasks");
-				Assert.False(pane.Closed);
 				Assert.True(app.Field<UltraExplorerBar>("ultraExplorerBar1").Visible);
 			}
 		}

@@ -308,7 +308,7 @@ namespace EvreRa.ACH
 			AddFormattedValue(aBuilder, RecordTypeFooter, "0", 1, true);
 			// AddFormattedValue throws if a count needs more digits than its field allows.
 			AddFormattedValue(aBuilder, this.Batches.Count, "000000", 6, true);
-			AddFormattedValue(aBuilder, iRecordCount, "000000", 6, true);
+			AddFormattedValue(aBuilder, (iRecordCount + BlockingFactor - 1) / BlockingFactor, "000000", 6, true);
 			AddFormattedValue(aBuilder, iTotalEntryCount, "00000000", 8, true);
 			AddFormattedValue(aBuilder, this.TransactionRoutingNumberHash, "0000000000", BlockingFactor, true);
 			AddDollars(aBuilder, this.TotalDebits, BlockingFactor);

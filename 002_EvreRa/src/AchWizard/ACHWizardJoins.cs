@@ -1,4 +1,3 @@
-[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Tests")]
 namespace EvreRa.AchWizard
 {
 	// The program calls About and ResourceManager, which come from the other version's namespace.

@@ -784,8 +784,7 @@ namespace EvreRa.AchWizard
 
 		public AccountType AccountType
 		{
-			// This casts the option set's DataValue of 1, 2 or 3, not its index. It has no guard
-			// if no option is checked.
+			// This casts the option set's DataValue of 1, 2 or 3, not its index.
 			get { return (AccountType) ultraOptionAccounts.Value; }
 		}
 
@@ -795,7 +794,7 @@ namespace EvreRa.AchWizard
 			get 
 			{ 
 				// This uses indexes, where 0 is Checking and 1 is Savings. General Ledger at index
-				// 2, or no selection, falls through to Nothing.
+				// 2 falls through to Nothing.
 				if (ultraOptionCreditDebit.CheckedIndex == 0 && ultraOptionAccounts.CheckedIndex == 0)
 					return EvreRa.Ach.EntryDetail.TransactionCodes.CreditToChecking;
 				if (ultraOptionCreditDebit.CheckedIndex == 0 && ultraOptionAccounts.CheckedIndex == 1)

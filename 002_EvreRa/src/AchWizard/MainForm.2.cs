@@ -679,8 +679,8 @@ namespace EvreRa.AchWizard
                     else if (row.Band.Key == "ACHBatchACHEntry")
                         bSingleEntry = true;
 
-                    // Mixing bands clears the flag that was set and stops the scan. After that,
-                    // neither batch actions nor entry delete are enabled.
+                    // Mixing bands clears both flags and stops the scan. After that, neither
+                    // batch actions nor entry delete are enabled.
                     if (row.Band.Key != "ACHBatches")
                     {
                         if (bMultipleAchBatches)
