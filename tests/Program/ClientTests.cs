@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using EvreRa.AchWizard;
 using Infragistics.Win.UltraWinEditors;
@@ -19,8 +18,7 @@ namespace Tests
 
 		static string Error(Form form, string control)
 		{
-			ErrorProvider errors = (ErrorProvider)form.GetType().GetField("errorProvider1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-			return errors.GetError(App.Get<Control>(form, control));
+			return App.Get<ErrorProvider>(form, "errorProvider1").GetError(App.Get<Control>(form, control));
 		}
 
 		[Fact]
