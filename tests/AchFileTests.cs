@@ -129,7 +129,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void PrenoteWritesCodeOneAndTotalsFollowTheTransactionCode()
+		public void PrenoteWritesTheCodePlusOneAndTotalsFollowTheTransactionCode()
 		{
 			EntryDetail prenote = Entry(EntryDetail.TransactionCodes.DebitToChecking, 1, 10m, null);
 			prenote.Prenote = true;
@@ -137,11 +137,11 @@ namespace Tests
 				Entry(EntryDetail.TransactionCodes.CreditToSavings, 2, 20m, null),
 				Entry(EntryDetail.TransactionCodes.CreditToGeneralLedger, 4, 80m, null)).ReadString(true));
 
-			Assert.StartsWith("601", lines[2]);
+			Assert.StartsWith("628", lines[2]);
 			Assert.StartsWith("632", lines[3]);
 			Assert.StartsWith("642", lines[4]);
-			// The prenote still counts as its debit code; the general ledger credit counts in the hash only.
-			Assert.Equal("0000000007" + "000000001000" + "000000002000", lines[5].Substring(10, 34));
+			// The prenote still counts as its debit code; the general ledger credit counts as a credit.
+			Assert.Equal("0000000007" + "000000001000" + "000000010000", lines[5].Substring(10, 34));
 		}
 
 		[Fact]
@@ -160,11 +160,39 @@ namespace Tests
 		}
 
 		[Fact]
-		public void HashTooLongForItsFieldThrows()
+		public void HashKeepsItsRightmostTenDigits()
 		{
-			AchFile file = File(Enumerable.Range(0, 101).Select(i => Entry(EntryDetail.TransactionCodes.CreditToChecking, 99999999, 1m, null)).ToArray());
+			// 101 times 99999999 is 10099999899, eleven digits.
+			string[] lines = Lines(File(Enumerable.Range(0, 101).Select(i => Entry(EntryDetail.TransactionCodes.CreditToChecking, 99999999, 1m, null)).ToArray()).ReadString(true));
 
-			Assert.Throws<ApplicationException>(() => file.ReadString(false));
+			Assert.Equal(94, lines[103].Length);
+			Assert.Equal("0099999899", lines[103].Substring(10, 10));
+			Assert.Equal("0099999899", lines[104].Substring(21, 10));
+		}
+
+		[Fact]
+		public void OtherVersionWritesThePrenoteCodePlusOneAndTheHashsRightmostTenDigits()
+		{
+			EvreRa.ACH.ACHFile file = new EvreRa.ACH.ACHFile();
+			EvreRa.ACH.Batch batch = new EvreRa.ACH.Batch();
+			batch.ACHServiceClassCode = EvreRa.ACH.Batch.ACHServiceClassCodes.CreditsOnly;
+			for (int i = 0; i < 101; i++)
+			{
+				EvreRa.ACH.EntryDetail entry = new EvreRa.ACH.EntryDetail();
+				entry.TransactionCode = EvreRa.ACH.EntryDetail.TransactionCodes.CreditToChecking;
+				entry.TransitRoutingNumberRDFI = 99999999;
+				entry.Prenote = i == 0;
+				batch.EntryDetails.Add(entry);
+			}
+			file.Batches.Add(batch);
+
+			string[] lines = Lines(file.ReadString(true));
+
+			Assert.StartsWith("623", lines[2]);
+			Assert.StartsWith("622", lines[3]);
+			Assert.Equal(94, lines[103].Length);
+			Assert.Equal("0099999899", lines[103].Substring(10, 10));
+			Assert.Equal("0099999899", lines[104].Substring(21, 10));
 		}
 	}
 }

@@ -124,9 +124,8 @@ namespace EvreRa.Ach
             aBuilder.Append(RecordTypeFooter.ToString("0"));
             aBuilder.Append(AchServiceClassCode.ToString("D"));
             aBuilder.Append(iEntryAndAddendaCount.ToString("000000"));
-            // The hash is written with at least ten digits. A sum of eleven or more digits makes
-            // the line longer than the fixed width.
-            aBuilder.Append(TransactionRoutingNumberHash.ToString("0000000000"));
+            // The hash keeps its rightmost ten digits, so the line keeps its fixed width.
+            aBuilder.Append((TransactionRoutingNumberHash % 10000000000).ToString("0000000000"));
             AchFile.AddDollars(aBuilder, TotalDebits, 10);
             AchFile.AddDollars(aBuilder, TotalCredits, 10);
             aBuilder.Append(CompanyTaxID.ToString("1000000000"));
@@ -149,20 +148,21 @@ namespace EvreRa.Ach
             foreach (EntryDetail aDetail in EntryDetails)
             {
                 // Every entry adds its 8-digit receiving routing number to the hash, including
-                // general ledger entries. Those entries do not count toward the credit or debit
-                // totals below.
+                // general ledger entries, which also count toward the credit or debit totals below.
                 TransactionRoutingNumberHash += aDetail.TransitRoutingNumberRDFI;
                 switch (aDetail.TransactionCode)
                 {
                     case EntryDetail.TransactionCodes.CreditToChecking:
                         TotalCredits += aDetail.TransactionAmount;
                         break;
+                    case EntryDetail.TransactionCodes.CreditToGeneralLedger:
                     case EntryDetail.TransactionCodes.CreditToSavings:
                         TotalCredits += aDetail.TransactionAmount;
                         break;
                     case EntryDetail.TransactionCodes.DebitToChecking:
                         TotalDebits += aDetail.TransactionAmount;
                         break;
+                    case EntryDetail.TransactionCodes.DebitToGeneralLedger:
                     case EntryDetail.TransactionCodes.DebitToSavings:
                         TotalDebits += aDetail.TransactionAmount;
                         break;
@@ -208,11 +208,11 @@ namespace EvreRa.Ach
             aBuilder.Append(RecordType.ToString("0"));
 
             int iTransactionCode = (int)TransactionCode;
-            // A prenote replaces the real transaction code with 1, which the "00" format writes as
-            // "01".
+            // A prenote writes the real transaction code plus one, for example 23 for a credit to
+            // checking.
             if (Prenote)
             {
-                iTransactionCode = 1;
+                iTransactionCode += 1;
             }
             aBuilder.Append(iTransactionCode.ToString("00"));
 
@@ -345,9 +345,8 @@ namespace EvreRa.Ach
             int iBlockCount = (iTotalRecordCount + iBlockingPadLines) / BlockingFactor;
             AddFormattedValue(aBuilder, iBlockCount, "000000", 6, true);
             AddFormattedValue(aBuilder, iEntryAndAddendaCount, "00000000", 8, true);
-            // Here a hash longer than ten digits throws, because AddFormattedValue checks the
-            // length.
-            AddFormattedValue(aBuilder, TransactionRoutingNumberHash, "0000000000", 10, true);
+            // Only the hash's rightmost ten digits are written.
+            AddFormattedValue(aBuilder, TransactionRoutingNumberHash % 10000000000, "0000000000", 10, true);
             AddDollars(aBuilder, TotalDebits, 10);
             AddDollars(aBuilder, TotalCredits, 10);
             string strBlank = "";

@@ -111,7 +111,7 @@ namespace EvreRa.ACH
 			aBuilder.Append(RecordTypeFooter.ToString("0"));
 			aBuilder.Append(((int)this.ACHServiceClassCode).ToString("D"));
 			aBuilder.Append(iEntryHashCount.ToString("000000"));
-			aBuilder.Append(this.TransactionRoutingNumberHash.ToString("0000000000"));
+			aBuilder.Append((this.TransactionRoutingNumberHash % 10000000000).ToString("0000000000"));
 			ACHFile.AddDollars(aBuilder, this.TotalDebits, 10);
 			ACHFile.AddDollars(aBuilder, this.TotalCredits, 10);
 			aBuilder.Append(this.CompanyTaxID.ToString("1000000000"));			
@@ -132,8 +132,8 @@ namespace EvreRa.ACH
 
 			foreach(EntryDetail aEntry in this.EntryDetails)
 			{
-				// The hash is the plain sum of the receiving routing numbers. It is written as a
-				// ten-digit field.
+				// The hash is the plain sum of the receiving routing numbers. Its rightmost ten
+				// digits are written as a ten-digit field.
 				this.TransactionRoutingNumberHash += aEntry.TransitRoutingNumberRDFI;
 				
 				// Count Debits and Credits.
@@ -194,9 +194,9 @@ namespace EvreRa.ACH
 		{
 			aBuilder.Append(RecordType.ToString("0"));
 			int iTransactionCode = (int)this.TransactionCode;
-			// A prenote replaces the transaction code and is written as "01".
+			// A prenote writes the real transaction code plus one, for example 23 or 28.
 			if (this.Prenote)
-				iTransactionCode = 1;
+				iTransactionCode += 1;
 			aBuilder.Append(iTransactionCode.ToString("00"));
 			aBuilder.Append(this.TransitRoutingNumberRDFI.ToString("00000000"));
 			aBuilder.Append(this.TransitRoutingNumberCheckDigit.ToString("0"));
@@ -310,7 +310,7 @@ namespace EvreRa.ACH
 			AddFormattedValue(aBuilder, this.Batches.Count, "000000", 6, true);
 			AddFormattedValue(aBuilder, (iRecordCount + BlockingFactor - 1) / BlockingFactor, "000000", 6, true);
 			AddFormattedValue(aBuilder, iTotalEntryCount, "00000000", 8, true);
-			AddFormattedValue(aBuilder, this.TransactionRoutingNumberHash, "0000000000", BlockingFactor, true);
+			AddFormattedValue(aBuilder, this.TransactionRoutingNumberHash % 10000000000, "0000000000", BlockingFactor, true);
 			AddDollars(aBuilder, this.TotalDebits, BlockingFactor);
 			AddDollars(aBuilder, this.TotalCredits, BlockingFactor);
 					
