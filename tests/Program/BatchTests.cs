@@ -243,7 +243,8 @@ namespace Tests
 		}
 
 		// Picks the file in the wizard's open dialog, maps the columns (the first row holding their
-		// names or not) and finishes: the rows become entries of the selected batch.
+		// names or not) and finishes: the rows become entries of the selected batch. A file with a
+		// row short of fields is refused first, and the wizard stays open for the good file.
 		[Theory]
 		[InlineData(true)]
 		[InlineData(false)]
@@ -251,13 +252,15 @@ namespace Tests
 		{
 			using (App app = new App(App.Settings, Payroll, Rent))
 			{
-				string csv = Path.Combine(app.Instance, "entries.csv");
+				string csv = Path.Combine(app.Instance, "entries.csv"), bad = Path.Combine(app.Instance, "short.csv");
 				File.WriteAllText(csv, (header ? "Routing,Account,Name,ID,Type,Credit,Debit\n" : "")
 					+ "121000248,12345,JANE DOE,ID1,Savings,$100.50,0\n011000015,999,\"ROE, JOHN\",ID2,checking,0,20\n");
+				File.WriteAllText(bad, File.ReadAllText(csv) + "021000021,5\n");
+				string shown = null;
 				App.ClickRow(Batches(app), Batches(app).Rows[1]);
 				App.Answer<ImportAchTransactions>(w =>
 				{
-					App.AnswerFile(csv);
+					App.AnswerFile(bad);
 					App.Press(w, "buttonSelectDataPath");
 					App.Check();
 					App.Press(w, "buttonOK");
@@ -266,6 +269,12 @@ namespace Tests
 					Assert.Equal(header ? "ID" : "Col4", map.Rows[3].Cells["SourceColumn"].Value);
 					map.Rows[3].Cells["SourceColumn"].Value = "<ignore>";
 					map.Rows[3].Cells["DefaultValue"].Value = "IMPORTED";
+					App.AnswerMessage(DialogResult.OK, m => shown = m);
+					App.Press(w, "buttonOK");
+					Assert.StartsWith("Problem importing row: " + (header ? 4 : 3), shown);
+					Assert.Contains("Destination Column: CreditAmount", shown);
+					Assert.Equal(DialogResult.None, w.DialogResult);
+					App.Get<UltraTextEditor>(w, "textBoxDataPath").Text = csv;
 					App.Press(w, "buttonOK");
 				});
 				app.Click("ACHBatchImportEntries");

@@ -460,6 +460,7 @@ namespace EvreRa.AchWizard
 			this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "Import ACH Entries";
+			this.Closing += new System.ComponentModel.CancelEventHandler(this.ImportAchTransactions_Closing);
 			this.ultraTabPageControl4.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.dataGrid1)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.dataTableCSVRows)).EndInit();
@@ -577,8 +578,9 @@ namespace EvreRa.AchWizard
 						int intCSVIndex = GetSourceColumnIndex(sourceCol);
 						
 						// The index comes from _SourceColumns, which ImportColumns builds from the
-						// first row, so every row's fields are matched by position.
-						strValue = matches[intCSVIndex].Result("${value}");
+						// first row, so every row's fields are matched by position. A field the row
+						// lacks reads as empty.
+						strValue = intCSVIndex >= 0 && intCSVIndex < matches.Count ? matches[intCSVIndex].Result("${value}") : "";
 					}
 
 					if (destCol == "AccountType")
@@ -625,8 +627,9 @@ namespace EvreRa.AchWizard
 						msgError += "\r\nMessage: " + ex.Message;
 						MessageBox.Show(this, msgError, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 						// The first bad value ends the import and removes every entry added so
-						// far, so no partial entry set remains. The batch row added above is kept.
-						this.dataSetBatches1.ACHEntries.Rows.Clear();
+						// far and the batch row added above, so no partial entry set remains and
+						// Closing keeps the wizard open for another try.
+						this.dataSetBatches1.Clear();
 						return;
 					}
 				}
@@ -676,6 +679,12 @@ namespace EvreRa.AchWizard
 				int intNewIndex = ultraTabControl1.SelectedTab.Index + 1;
 				ultraTabControl1.SelectedTab = ultraTabControl1.Tabs[intNewIndex];
 			}
+		}
+
+		private void ImportAchTransactions_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+		{
+			// Finish closes with OK only when ImportRows kept its batch row, i.e. the import worked.
+			e.Cancel = DialogResult == DialogResult.OK && dataSetBatches1.ACHBatches.Rows.Count == 0;
 		}
 
 		private void buttonBack_Click(object sender, System.EventArgs e)
@@ -770,11 +779,11 @@ namespace EvreRa.AchWizard
 			string[] addColumns = {"Routing Number", "Account Number", "Name", "Individual ID", "Account Type", "Credit Amount", "Debit Amount"};
 			string[] defaultValues = {"", "", "", "", "checking", "0", "0"};
 
-			// Destination j is paired with source item i. i starts at 1 to skip "<ignore>", and
-			// once it passes the last item it becomes 0 and stays there. For example, with 3
-			// source columns, Routing Number, Account Number and Name get Col1 to Col3, and the
-			// other four get "<ignore>" with their default values.
-			i = 1;
+			// Destination j is paired with source item i. i starts at 1 to skip "<ignore>" (at 0
+			// when there is no source column), and once it passes the last item it becomes 0 and
+			// stays there. For example, with 3 source columns, Routing Number, Account Number and
+			// Name get Col1 to Col3, and the other four get "<ignore>" with their default values.
+			i = valueList.ValueListItems.Count > 1 ? 1 : 0;
 			for (int j = 0; j < addColumns.Length; j++)
 			{
 				DataRow newRow = this.dataSetImportColumns.Tables[0].NewRow();
