@@ -53,6 +53,7 @@ namespace EvreRa.AchWizard
       
       // The icon is drawn at the top-left of the element's inner rectangle, with no offset.
       drawParams.Graphics.DrawIcon(ico, r.X + x, r.Y + y);
+      ico.Dispose();
       return true;
     }
 

@@ -63,7 +63,7 @@ namespace EvreRa.ACHWizard
             // These handlers keep _TotalCredits and _TotalDebits in step with the table, so any
             // new way of changing rows must go through them.
             dataTableEntryDetails.RowChanged += new System.Data.DataRowChangeEventHandler(dataTableEntryDetails_RowChanged);
-            dataTableEntryDetails.RowDeleted += new System.Data.DataRowChangeEventHandler(dataTableEntryDetails_RowDeleted);
+            dataTableEntryDetails.RowDeleting += new System.Data.DataRowChangeEventHandler(dataTableEntryDetails_RowDeleted);
             dataTableEntryDetails.ColumnChanging += new System.Data.DataColumnChangeEventHandler(dataTableEntryDetails_ColumnChanging);
 
             // Initialize the HelpProvider namespace
@@ -518,7 +518,7 @@ namespace EvreRa.ACHWizard
             buttonTool5});
             buttonTool6.SharedProps.Caption = "E&xit";
             buttonTool6.SharedProps.Category = "File";
-            buttonTool6.SharedProps.Shortcut = System.Windows.Forms.Shortcut.CtrlX;
+            buttonTool6.SharedProps.Shortcut = System.Windows.Forms.Shortcut.AltF4;
             appearance10.Image = 0;
             buttonTool7.SharedProps.AppearancesSmall.Appearance = appearance10;
             buttonTool7.SharedProps.Caption = "Save As...";
@@ -763,6 +763,7 @@ namespace EvreRa.ACHWizard
             System.Threading.ThreadExceptionEventArgs args)
         {
             System.Exception e = args.Exception;
+            MessageBox.Show(e.Message, ResourceManager.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         private static void UHHandler(Object sender, UnhandledExceptionEventArgs args)
@@ -1001,9 +1002,10 @@ namespace EvreRa.ACHWizard
             }
             // Save As stays disabled until a row is added, and RowChanged turns it back on.
             ultraToolbarsManager1.Tools["FileSaveAs"].SharedProps.Enabled = false;
-            // Clearing the rows does not raise RowDeleted, and the running totals are not reset
-            // here.
+            // Clearing the rows does not raise RowDeleting, so the running totals are reset here.
             dataSet1.Tables[0].Rows.Clear();
+            _TotalCredits = _TotalDebits = 0;
+            UpdateStatusBar();
             ACHFileDlg dlg =
                 new ACHFileDlg();
             dlg.ACHStandardEntryClass = _ACHStandardEntryClass;
@@ -1139,8 +1141,9 @@ namespace EvreRa.ACHWizard
             int code = (int) row["Transaction Code"];
             decimal diffAmount;
 
-            // Only Add changes the totals here. Amount edits are counted in ColumnChanging and
-            // deletions in RowDeleted, so counting them here as well would double them.
+            // Only Add changes the totals here. Amount and transaction code edits are counted in
+            // ColumnChanging and deletions in RowDeleting, so counting them here as well would
+            // double them.
             switch(e.Action)
             {
                 case System.Data.DataRowAction.Add:
@@ -1164,8 +1167,8 @@ namespace EvreRa.ACHWizard
             if(e.Row.RowState == System.Data.DataRowState.Modified ||
                 e.Row.RowState == System.Data.DataRowState.Added)
             {
-                // The switch matches on the column Caption, so this branch runs only while the
-                // Amount column's caption stays "Amount".
+                // The switch matches on the column Caption, so these branches run only while the
+                // columns' captions stay "Amount" and "Transaction Code".
                 switch(e.Column.Caption)
                 {
                     case "Amount":
@@ -1179,6 +1182,14 @@ namespace EvreRa.ACHWizard
 
                         UpdateStatusBar();
                         break;
+                    case "Transaction Code":
+                        // The amount moves from the current code's total to the proposed code's.
+                        decimal amount = (decimal) e.Row["Amount"];
+                        UpdateDebitsCredits(-amount, (ACH.EntryDetail.TransactionCodes)(int) e.Row["Transaction Code"]);
+                        UpdateDebitsCredits(amount, (ACH.EntryDetail.TransactionCodes)(int) e.ProposedValue);
+
+                        UpdateStatusBar();
+                        break;
                 }
             }
         }
@@ -1186,11 +1197,12 @@ namespace EvreRa.ACHWizard
         private void dataTableEntryDetails_RowDeleted(object sender, System.Data.DataRowChangeEventArgs e)
         {
             System.Data.DataRow row = e.Row;
-            // A deleted row has no Current version, so the amount and transaction code are read
-            // from Original. The amount is negated so that UpdateDebitsCredits subtracts it. For
-            // example, deleting a 150.00 debit moves the debit total down by 150.00.
-            decimal oldAmount = - (decimal) row["Amount", System.Data.DataRowVersion.Original];
-            int origTransCode = (int) row["Transaction Code", System.Data.DataRowVersion.Original];
+            // This runs on RowDeleting: rows are never accepted, so an Added row has no Original
+            // version and, once deleted, no version at all; the Current one is read before. The
+            // amount is negated so that UpdateDebitsCredits subtracts it. For example, deleting a
+            // 150.00 debit moves the debit total down by 150.00.
+            decimal oldAmount = - (decimal) row["Amount", System.Data.DataRowVersion.Current];
+            int origTransCode = (int) row["Transaction Code", System.Data.DataRowVersion.Current];
 
             UpdateDebitsCredits(oldAmount, (ACH.EntryDetail.TransactionCodes) origTransCode);
             UpdateStatusBar();
