@@ -62,6 +62,16 @@ namespace Tests
 		{
 			using (App app = new App())
 			{
+				// A close that is not OK (the close box, Alt+F4) closes the dialog and saves nothing.
+				App.Answer<AchFileDlg>(d =>
+				{
+					d.Close();
+					App.Pump(2);
+					Assert.False(d.Visible);
+				});
+				app.Click("ACHBatchNew");
+				Assert.Equal(0L, app.Count("ACHBatches"));
+
 				App.Answer<AchFileDlg>(d =>
 				{
 					App.Get<UltraComboEditor>(d, "comboBoxACHEntry").Value = "PPD";

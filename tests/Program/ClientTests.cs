@@ -57,6 +57,16 @@ namespace Tests
 				app.Click("ClientNewBankAccount");
 				Assert.Equal("2|Payroll|2|121000248|777", app.Execute("SELECT ClientsID || '|' || AccountName || '|' || AccountType || '|' || RoutingNumber || '|' || AccountNumber FROM ClientsAccounts"));
 				Assert.Equal("777", grid.Rows[1].ChildBands[0].Rows[0].Cells["AccountNumber"].Value);
+
+				// With no account type picked the account is a checking account.
+				App.Answer<NewBankAccount>(d =>
+				{
+					App.Get<Control>(d, "textBoxRoutingNumber").Text = "121000248";
+					App.Get<Control>(d, "textBoxAccountNumber").Text = "778";
+					App.Press(d, "buttonOK");
+				});
+				app.Click("ClientNewBankAccount");
+				Assert.Equal("2|1", app.Execute("SELECT ClientsID || '|' || AccountType FROM ClientsAccounts WHERE AccountNumber = '778'"));
 			}
 		}
 
@@ -218,6 +228,9 @@ namespace Tests
 					Assert.Equal(ResourceManager.GetString("SelectBankRow"), Error(d, "ultraGridClients"));
 					accounts.Rows[0].ExpandAll();
 					App.ClickRow(accounts, accounts.Rows[0].ChildBands[0].Rows[0]);
+					App.Press(d, "buttonOK");
+					Assert.Equal(ResourceManager.GetString("SelectFrequency"), Error(d, "comboPeriod"));
+					App.Get<UltraComboEditor>(d, "comboPeriod").Text = "Every month";
 					App.Press(d, "buttonOK");
 					Assert.Equal(ResourceManager.GetString("SelectFrequency"), Error(d, "comboPeriod"));
 					App.Get<UltraComboEditor>(d, "comboPeriod").Value = 5;

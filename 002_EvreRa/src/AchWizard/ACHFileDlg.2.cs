@@ -350,11 +350,12 @@ namespace EvreRa.ACHWizard {
         }
 
         /// <summary>
-        /// The dialog stays open unless the last OK passed validation or Cancel was pressed. The
-        /// Click handlers set _IsValid before the close that DialogResult triggers.
+        /// Only an OK that failed validation keeps the dialog open; Cancel, the close box and
+        /// Alt+F4 close it. OK's Click handler sets _IsValid before the close that DialogResult
+        /// triggers.
         /// </summary>
         private void ACHFileDlg_Closing(object sender, CancelEventArgs e) {
-            if (_IsValid) {
+            if (_IsValid || DialogResult != DialogResult.OK) {
                 e.Cancel = false;
                 return;
             }

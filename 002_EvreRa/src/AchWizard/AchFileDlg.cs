@@ -421,13 +421,13 @@ namespace EvreRa.AchWizard
 		}
 
 		/// <summary>
-		/// Refuses to close until _IsValid is set, so a failed OK keeps the dialog open showing the
-		/// error. Cancel sets the flag and skips validation, so an empty description never blocks
-		/// it.
+		/// Refuses only an OK whose validation failed, so it keeps the dialog open showing the
+		/// error. Cancel, the close box and Alt+F4 skip validation, so an empty description never
+		/// blocks them.
 		/// </summary>
 		private void AchFileDlg_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			if(_IsValid)
+			if(_IsValid || DialogResult != DialogResult.OK)
 				e.Cancel = false;
 			else
 				e.Cancel = true;

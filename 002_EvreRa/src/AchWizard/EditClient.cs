@@ -821,7 +821,7 @@ namespace EvreRa.AchWizard
 		{
 			// Reads HelpNamespace from helpProvider1 so the button opens the same file that the
 			// constructor set for the F1 help.
-			Help.ShowHelp(this, helpProvider1.HelpNamespace, HelpNavigator.TopicId, "/Clients/Creating_a_new_Client.htm");
+			Help.ShowHelp(this, helpProvider1.HelpNamespace, HelpNavigator.Topic, "/Clients/Creating_a_new_Client.htm");
 		}
 
 	}

@@ -102,8 +102,10 @@ namespace EvreRa.ACHWizard
 			this.ultraLabel7 = new Infragistics.Win.Misc.UltraLabel();
 			this.buttonOK = new Infragistics.Win.Misc.UltraButton();
 			this.buttonCancel = new Infragistics.Win.Misc.UltraButton();
-			this.errorProvider1 = new System.Windows.Forms.ErrorProvider();
+			this.components = new System.ComponentModel.Container();
+			this.errorProvider1 = new System.Windows.Forms.ErrorProvider(this.components);
 			this.helpProvider1 = new System.Windows.Forms.HelpProvider();
+			this.components.Add(this.helpProvider1);
 			this.ultraLabel8 = new Infragistics.Win.Misc.UltraLabel();
 			this.textBoxBankName = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
 			((System.ComponentModel.ISupportInitialize)(this.textBoxAmount)).BeginInit();
@@ -561,7 +563,7 @@ namespace EvreRa.ACHWizard
 
 		private void EntryDetailForm_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			if( _IsValid)
+			if( _IsValid || DialogResult != DialogResult.OK)
 				e.Cancel = false;
 			else
 				e.Cancel = true;

@@ -117,8 +117,10 @@ namespace EvreRa.AchWizard
 			this.ultraLabel7 = new Infragistics.Win.Misc.UltraLabel();
 			this.buttonOK = new Infragistics.Win.Misc.UltraButton();
 			this.buttonCancel = new Infragistics.Win.Misc.UltraButton();
-			this.errorProvider1 = new System.Windows.Forms.ErrorProvider();
+			this.components = new System.ComponentModel.Container();
+			this.errorProvider1 = new System.Windows.Forms.ErrorProvider(this.components);
 			this.helpProvider1 = new System.Windows.Forms.HelpProvider();
+			this.components.Add(this.helpProvider1);
 			this.ultraLabel8 = new Infragistics.Win.Misc.UltraLabel();
 			this.textBoxBankName = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
 			this.buttonHelp = new Infragistics.Win.Misc.UltraButton();
@@ -527,8 +529,8 @@ namespace EvreRa.AchWizard
 
 		private void buttonCancel_Click(object sender, System.EventArgs e)
 		{
-			// Cancel has CausesValidation off, and this flag lets the Closing handler allow the
-			// close even when fields hold invalid input.
+			// Cancel has CausesValidation off, and its DialogResult.Cancel lets the Closing handler
+			// allow the close even when fields hold invalid input.
 			_IsValid = true;
 		}
 
@@ -546,10 +548,9 @@ namespace EvreRa.AchWizard
 
 		private void EntryDetailForm_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			// Closing is cancelled unless _IsValid is true. OK sets it from ValidateForm and
-			// Cancel forces it true, so the form can only close through one of the two buttons or
-			// after a passing validation.
-			if (_IsValid)
+			// Only an OK whose validation failed is cancelled. OK sets _IsValid from ValidateForm;
+			// Cancel, the close box and Alt+F4 close the form whatever the fields hold.
+			if (_IsValid || DialogResult != DialogResult.OK)
 				e.Cancel = false;
 			else
 				e.Cancel = true;
@@ -843,6 +844,7 @@ namespace EvreRa.AchWizard
 				// match the items 1, 2 and 3.
 				this.ultraOptionAccounts.Value = (int)dialog.AccountType;
 			}
+			dialog.Dispose();
 		}
 
 		private void buttonHelp_Click(object sender, System.EventArgs e)

@@ -217,6 +217,7 @@ namespace EvreRa.AchWizard
             // ultraOptionCreditDebit
             // 
             this.ultraOptionCreditDebit.BorderStyle = Infragistics.Win.UIElementBorderStyle.Raised;
+            this.ultraOptionCreditDebit.CheckedIndex = 0;
             this.helpProvider1.SetHelpKeyword(this.ultraOptionCreditDebit, "/Clients/Bank_Accounts/Creating.htm");
             this.helpProvider1.SetHelpNavigator(this.ultraOptionCreditDebit, System.Windows.Forms.HelpNavigator.Topic);
             this.ultraOptionCreditDebit.ItemAppearance = appearance4;
@@ -350,7 +351,7 @@ namespace EvreRa.AchWizard
 
 		private void NewBankAccount_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			if (_IsValid)
+			if (_IsValid || DialogResult != DialogResult.OK)
 			{
 				e.Cancel = false;
 			}
@@ -416,7 +417,7 @@ namespace EvreRa.AchWizard
 			}
 			set
 			{
-				textBoxRoutingNumber.Text = value.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				textBoxRoutingNumber.Text = value.ToString("000000000", System.Globalization.CultureInfo.InvariantCulture);
 			}
 		}
 

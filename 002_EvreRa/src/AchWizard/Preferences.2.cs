@@ -772,9 +772,8 @@ namespace EvreRa.ACHWizard
 		}
 
 		/// <summary>
-		/// Cancel has CausesValidation turned off, so no field's Validating runs. Setting _IsValid
-		/// here lets Preferences_Closing allow the close without anything being written to
-		/// _Settings.
+		/// Cancel has CausesValidation turned off, so no field's Validating runs, and
+		/// Preferences_Closing allows its close without anything being written to _Settings.
 		/// </summary>
 		private void buttonCancel_Click(object sender, System.EventArgs e)
 		{
@@ -831,14 +830,13 @@ namespace EvreRa.ACHWizard
 		}
 		#endregion
 		/// <summary>
-		/// The dialog may close only while _IsValid is true. It is set either by a passing
-		/// ValidateForm in buttonOK_Click or by buttonCancel_Click. A failed OK leaves it false, so
-		/// the close that DialogResult.OK starts is cancelled and the form stays open on the
-		/// failing tab.
+		/// Only a close through OK needs _IsValid, set by a passing ValidateForm in buttonOK_Click.
+		/// A failed OK leaves it false, so the close that DialogResult.OK starts is cancelled and
+		/// the form stays open on the failing tab. Cancel, the close box and Alt+F4 always close.
 		/// </summary>
 		private void Preferences_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			if (_IsValid)
+			if (_IsValid || DialogResult != DialogResult.OK)
 			{
 				e.Cancel = false;
 			}

@@ -1231,13 +1231,13 @@ namespace EvreRa.AchWizard
         }
 
         /// <summary>
-        /// Closing is blocked unless the OK or Cancel handler last set _IsValid to true. A failed
-        /// OK keeps the dialog open with the error icon and the offending tab shown; the title-bar
-        /// close box sets nothing, so it is refused until one of the buttons succeeds.
+        /// Only an OK that failed validation is blocked: it keeps the dialog open with the error
+        /// icon and the offending tab shown. Cancel, the title-bar close box and Alt+F4 close it
+        /// and change nothing.
         /// </summary>
         private void Preferences_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (_IsValid)
+            if (_IsValid || DialogResult != DialogResult.OK)
             {
                 e.Cancel = false;
             }

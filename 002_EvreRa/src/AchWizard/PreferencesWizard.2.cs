@@ -45,8 +45,8 @@ namespace EvreRa.ACHWizard {
     private UltraButton buttonBack;
     private System.ComponentModel.Container components = null;
     /// <summary>
-    /// Gates Preferences_Closing. The form may close only while this is true, so it is set by
-    /// Cancel, by each Next step and by Finish.
+    /// Gates Preferences_Closing for Finish: a close through OK goes ahead only while this is
+    /// true. Any other close goes ahead.
     /// </summary>
     private bool _IsValid = false;
     private Settings _Settings = null;
@@ -734,8 +734,8 @@ namespace EvreRa.ACHWizard {
       }
     }
     private void buttonCancel_Click(object sender, System.EventArgs e){
-      // The Cancel button has CausesValidation off, so field checks do not block it. Setting the
-      // flag lets Preferences_Closing allow the close.
+      // The Cancel button has CausesValidation off, so field checks do not block it, and
+      // Preferences_Closing allows any close but OK.
       this._IsValid = true;
     }
     private bool ValidateCompanyTab(){
@@ -785,7 +785,7 @@ namespace EvreRa.ACHWizard {
     /// here keeps the dialog open with the error icons shown.
     /// </summary>
     private void Preferences_Closing(object sender, System.ComponentModel.CancelEventArgs e){
-      if(_IsValid)
+      if(_IsValid || DialogResult != DialogResult.OK)
         e.Cancel = false;
       else
         e.Cancel = true;

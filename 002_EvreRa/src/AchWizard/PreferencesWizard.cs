@@ -1024,8 +1024,8 @@ namespace EvreRa.AchWizard
 		}
 
 		/// <summary>
-		/// Cancel has CausesValidation off and sets _IsValid so that Preferences_Closing lets the
-		/// dialog close without checking the fields.
+		/// Cancel has CausesValidation off, and Preferences_Closing lets its close through without
+		/// checking the fields.
 		/// </summary>
 		private void buttonCancel_Click(object sender, System.EventArgs e)
 		{
@@ -1103,13 +1103,12 @@ namespace EvreRa.AchWizard
 		}
 
 		/// <summary>
-		/// The form refuses to close unless _IsValid is true, so a failed Finish keeps the dialog
-		/// open. Cancel sets _IsValid before the close, and any other close path depends on the
-		/// last validation result.
+		/// Only a Finish (DialogResult.OK) that failed validation is refused, so it keeps the dialog
+		/// open. Cancel, the close box and Alt+F4 close it on any page.
 		/// </summary>
 		private void Preferences_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			if(_IsValid)
+			if(_IsValid || DialogResult != DialogResult.OK)
 			{
 				e.Cancel = false;
 			}

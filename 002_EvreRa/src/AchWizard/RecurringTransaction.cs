@@ -482,8 +482,8 @@ namespace EvreRa.AchWizard
             _IsValid = ValidateForm();
         }
         /// <summary>
-        /// Cancel must set _IsValid, or a Cancel after a failed OK would be blocked by the Closing
-        /// handler. CausesValidation is false on this button for the same reason.
+        /// The Closing handler lets a Cancel through whatever _IsValid holds, and CausesValidation
+        /// is false on this button, so a Cancel after a failed OK is never blocked.
         /// </summary>
         private void buttonCancel_Click(object sender, System.EventArgs e)
         {
@@ -516,13 +516,13 @@ namespace EvreRa.AchWizard
             return true;
         }        
         /// <summary>
-        /// Runs on every close attempt, including the title-bar X and Escape. It keeps the dialog
-        /// open while _IsValid is false, so OK with bad input leaves the form open and shows the
-        /// error icons.
+        /// Runs on every close attempt, including the title-bar X and Escape. Only a close through
+        /// OK needs _IsValid, so OK with bad input leaves the form open and shows the error icons,
+        /// while Cancel, X and Alt+F4 always close it.
         /// </summary>
         private void RecurringTransaction_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (_IsValid)
+            if (_IsValid || DialogResult != DialogResult.OK)
             {
                 e.Cancel = false;
             }
@@ -558,9 +558,9 @@ namespace EvreRa.AchWizard
         }
         private bool comboPeriodValidate()
         {
-            // The combo uses DropDown style, so typed text that matches no item can leave Value
-            // null. That case is rejected here, which keeps the cast in PeriodType safe after OK.
-            if (comboPeriod.Value == null)
+            // The combo uses DropDown style, so Value is null or the typed text unless an item is
+            // picked. Only an item's int is accepted, which keeps the cast in PeriodType safe.
+            if (!(comboPeriod.Value is int))
 			{
 				errorProvider1.SetError(comboPeriod, ResourceManager.GetString("SelectFrequency"));
 				return false;
@@ -662,7 +662,7 @@ namespace EvreRa.AchWizard
         /// </summary>
 		private System.ComponentModel.Container components = null;
         /// <summary>
-        /// Starts false, so closing from the title bar before OK or Cancel is pressed is refused.
+        /// Set by OK from ValidateForm; a close through OK is refused while it is false.
         /// </summary>
         private bool _IsValid = false;
         #endregion
