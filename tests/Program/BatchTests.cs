@@ -225,6 +225,15 @@ namespace Tests
 				Assert.Equal(new[] { "RENT" }, Rows(app, "SELECT Description FROM ACHBatches"));
 				Assert.Equal(0L, app.Count("ACHEntries"));
 				Assert.Equal(1, Batches(app).Rows.Count);
+
+				// A delete the database refuses is shown, and the grid is not left suspended.
+				app.Execute("ALTER TABLE ACHBatches RENAME TO Held");
+				App.ClickRow(Batches(app), Batches(app).Rows[0]);
+				string shown = null;
+				App.AnswerMessage(DialogResult.OK, text => shown = text);
+				app.Click("ACHBatchDelete");
+				Assert.Contains("ACHBatches", shown);
+				Assert.Equal(0, App.Get<int>(Batches(app), "updateCount"));
 			}
 		}
 
@@ -345,10 +354,16 @@ namespace Tests
 				App.ClickRow(Batches(app), Batches(app).Rows[0]);
 				string shown = null;
 				App.AnswerMessage(DialogResult.OK, text => shown = text);
-				Assert.Throws<ApplicationException>(() => app.Click("FileSaveAs"));
+				ApplicationException ex = Assert.Throws<ApplicationException>(() => app.Click("FileSaveAs"));
 				App.Check();
 				Assert.Equal("The ACH and company settings are not complete. Fill them in under Edit, Preferences.", shown);
 				Assert.Empty(Application.OpenForms.OfType<Form>().Where(f => f.Modal));
+
+				// In the program the exception goes on to its thread-exception handler, which shows it.
+				App.AnswerMessage(DialogResult.OK, text => shown = text);
+				typeof(MainForm).GetMethod("ThreadExceptionHandler", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { app.Form, new System.Threading.ThreadExceptionEventArgs(ex) });
+				App.Check();
+				Assert.Equal("ACH and Company settings not valid.", shown);
 			}
 		}
 
@@ -373,6 +388,31 @@ namespace Tests
 
 				Assert.Equal(new[] { "BONUS" }, Rows(app, "SELECT Description FROM ACHBatches"));
 				Assert.Equal(new[] { "12345|100.5|0", "1000|0|20" }, Rows(app, "SELECT AccountNumber, CreditAmount, DebitAmount FROM ACHEntries ORDER BY ID"));
+			}
+		}
+
+		// A batch edit the database refuses is shown and stays pending, also past a refused recurring
+		// edit, until the next batch save writes it.
+		[Fact]
+		public void RefusedGridSavesAreShownAndBatchEditsStayPending()
+		{
+			using (App app = new App(App.Settings, Payroll, Rent, Client, Account, "INSERT INTO RecurringPayments (ClientsAccountsID, CreditAmount, DebitAmount, PeriodTypeID) VALUES (1, 10, 0, 1)"))
+			{
+				app.Execute("ALTER TABLE ACHBatches RENAME TO Held");
+				app.Execute("ALTER TABLE RecurringPayments RENAME TO HeldPayments");
+				List<string> shown = new List<string>();
+				App.AnswerMessage(DialogResult.OK, shown.Add);
+				Batches(app).Rows[0].Cells["Description"].Value = "BONUS";
+				App.Check();
+				App.AnswerMessage(DialogResult.OK, shown.Add);
+				app.Field<UltraGrid>("ultraGridRecurring").Rows[0].Cells["CreditAmount"].Value = 12.5m;
+				App.Check();
+				Assert.Contains("ACHBatches", shown[0]);
+				Assert.Contains("RecurringPayments", shown[1]);
+
+				app.Execute("ALTER TABLE Held RENAME TO ACHBatches");
+				Batches(app).Rows[1].Cells["Description"].Value = "LEASE";
+				Assert.Equal(new[] { "BONUS", "LEASE" }, Rows(app, "SELECT Description FROM ACHBatches ORDER BY ID"));
 			}
 		}
 

@@ -240,6 +240,14 @@ namespace Tests
 				clients.Rows[0].ChildBands[0].Rows[0].Cells["AccountNumber"].Value = "556";
 				app.Field<UltraGrid>("ultraGridRecurring").Rows[0].Cells["CreditAmount"].Value = 12.5m;
 				Assert.Equal("Boise|556|12.5", app.Execute("SELECT City || '|' || AccountNumber || '|' || CreditAmount FROM Clients, ClientsAccounts, RecurringPayments"));
+
+				// An edit the database refuses is shown.
+				app.Execute("ALTER TABLE Clients RENAME TO Held");
+				string shown = null;
+				App.AnswerMessage(DialogResult.OK, text => shown = text);
+				clients.Rows[0].Cells["City"].Value = "Nampa";
+				App.Check();
+				Assert.Contains("Clients", shown);
 			}
 		}
 	}

@@ -81,6 +81,13 @@ namespace Tests
 			{
 				App.AnswerFile(backup);
 				app.Click("FileDbBackup");
+
+				// A backup that cannot be written is shown.
+				string shown = null;
+				App.AnswerFile(Path.Combine(app.Instance, "missing", "achwizard.bak"));
+				App.AnswerMessage(DialogResult.OK, text => shown = text);
+				app.Click("FileDbBackup");
+				Assert.Contains("missing", shown);
 			}
 			try
 			{

@@ -44,33 +44,39 @@ namespace EvreRa.AchWizard
                 {
                     count++;
                     // Grid updates are suspended for the row insert and save, and are resumed
-                    // after them. An exception in between leaves the grid suspended.
+                    // after them, also when one of them throws.
                     AchBatchSuspend();
-                
-                    DataSetBatches.ACHEntriesRow row = dataSetBatchesEntries.ACHEntries.NewACHEntriesRow();
+                    try
+                    {
+                        DataSetBatches.ACHEntriesRow row = dataSetBatchesEntries.ACHEntries.NewACHEntriesRow();
 
-                    row.ACHBatchesID = iBatchID;
-                    row.Name = entryDetail.AchName;
-                    // The routing number is parsed with the invariant culture so the user's locale
-                    // cannot change how it is read. Non-numeric or overflowing text throws here,
-                    // before any row is added.
-                    row.RoutingNumber = Convert.ToInt32(entryDetail.RoutingNumber, System.Globalization.CultureInfo.InvariantCulture);
-                    row.AccountNumber = entryDetail.AccountNumber;
-                    row.IndividualID = entryDetail.AchID;
-                    row.CreditAmount = entryDetail.CreditAmount;
-                    row.DebitAmount = entryDetail.DebitAmount;
-                    row.AccountType = (int)entryDetail.AccountType;
-                    row.Prenote = entryDetail.Prenote;
-                    row.Addenda = entryDetail.AddendaRecord;
+                        row.ACHBatchesID = iBatchID;
+                        row.Name = entryDetail.AchName;
+                        // The routing number is parsed with the invariant culture so the user's locale
+                        // cannot change how it is read. Non-numeric or overflowing text throws here,
+                        // before any row is added.
+                        row.RoutingNumber = Convert.ToInt32(entryDetail.RoutingNumber, System.Globalization.CultureInfo.InvariantCulture);
+                        row.AccountNumber = entryDetail.AccountNumber;
+                        row.IndividualID = entryDetail.AchID;
+                        row.CreditAmount = entryDetail.CreditAmount;
+                        row.DebitAmount = entryDetail.DebitAmount;
+                        row.AccountType = (int)entryDetail.AccountType;
+                        row.Prenote = entryDetail.Prenote;
+                        row.Addenda = entryDetail.AddendaRecord;
 
-                    dataSetBatchesEntries.ACHEntries.AddACHEntriesRow(row);
+                        dataSetBatchesEntries.ACHEntries.AddACHEntriesRow(row);
 
-                    // Each entry is saved as soon as it is accepted, so entries added before a
-                    // later failure stay in the database.
-                    sqlDataAdapterEntries.Update(dataSetBatchesEntries); 
-
-                    AchBatchResume();
+                        // Each entry is saved as soon as it is accepted, so entries added before a
+                        // later failure stay in the database.
+                        sqlDataAdapterEntries.Update(dataSetBatchesEntries); 
+                    }
+                    finally
+                    {
+                        AchBatchResume();
+                    }
                 }
+
+                entryDetail.Dispose();
             }
 
             return count;
@@ -118,69 +124,74 @@ namespace EvreRa.AchWizard
 
             AchBatchSuspend();
 
-            // VerifyAchBatchSelected allows exactly one batch row, so this loop runs once. Each
-            // pass still saves its own batch and entries.
-            foreach (UltraGridRow batch in ultraGridBatches.Selected.Rows)
+            try
             {
-                DataSetBatches.ACHBatchesRow batchRow = dataSetBatchesEntries.ACHBatches.NewACHBatchesRow();
-
-                batchRow.CreateDate = DateTime.Now;
-                batchRow.StandardEntryClass = (String)batch.Cells["StandardEntryClass"].Value;
-                batchRow.Description = "REVERSAL";
-                batchRow.DiscretionaryData = (String)batch.Cells["DiscretionaryData"].Value;
-                batchRow.EffectiveDate = (DateTime)batch.Cells["EffectiveDate"].Value;
-
-                // DescriptiveDate is optional and may be DBNull. It is copied only when the cell
-                // holds a real date, otherwise the new row keeps its default.
-                if (batch.Cells["DescriptiveDate"].Value is DateTime)
-                    batchRow.DescriptiveDate = (DateTime)batch.Cells["DescriptiveDate"].Value;
-                
-                dataSetBatchesEntries.ACHBatches.AddACHBatchesRow(batchRow);
-                // The batch row has to reach the database before its entries are built, because
-                // the ID read on the next line comes from that insert. The entries then point at
-                // the new batch.
-                sqlDataAdapterBatches.Update(dataSetBatchesEntries);   
-
-                // This ID is assigned on the first adapter update. Read before that update, it
-                // would not be the stored batch key.
-                Int32 iBatchId = (Int32)batchRow["ID"];
-
-                // Entries are read from the grid's child band of the selected batch, so only
-                // entries visible under that row are copied.
-                foreach (UltraGridRow entry in batch.ChildBands["ACHBatchACHEntry"].Rows)
+                // VerifyAchBatchSelected allows exactly one batch row, so this loop runs once. Each
+                // pass still saves its own batch and entries.
+                foreach (UltraGridRow batch in ultraGridBatches.Selected.Rows)
                 {
-                    DataSetBatches.ACHEntriesRow entryRow = dataSetBatchesEntries.ACHEntries.NewACHEntriesRow();
+                    DataSetBatches.ACHBatchesRow batchRow = dataSetBatchesEntries.ACHBatches.NewACHBatchesRow();
 
-                    entryRow.ACHBatchesID = iBatchId;
-                    entryRow.Name = (String)entry.Cells["Name"].Value;
-                    entryRow.RoutingNumber = (Int32)entry.Cells["RoutingNumber"].Value;
-                    entryRow.AccountNumber = (String)entry.Cells["AccountNumber"].Value;
-                    entryRow.IndividualID = (String)entry.Cells["IndividualID"].Value;
-                    // Credit and debit amounts are swapped on purpose so the new batch undoes the
-                    // original. For example, an entry with CreditAmount 100.00 and DebitAmount 0
-                    // becomes CreditAmount 0 and DebitAmount 100.00.
-                    entryRow.CreditAmount = (Decimal)entry.Cells["DebitAmount"].Value;
-                    entryRow.DebitAmount = (Decimal)entry.Cells["CreditAmount"].Value;
-                    entryRow.AccountType = (Int32)entry.Cells["AccountType"].Value;
-                    entryRow.Prenote = (Boolean)entry.Cells["Prenote"].Value;
-                    entryRow.Addenda = (String)entry.Cells["Addenda"].Value;
+                    batchRow.CreateDate = DateTime.Now;
+                    batchRow.StandardEntryClass = (String)batch.Cells["StandardEntryClass"].Value;
+                    batchRow.Description = "REVERSAL";
+                    batchRow.DiscretionaryData = (String)batch.Cells["DiscretionaryData"].Value;
+                    batchRow.EffectiveDate = (DateTime)batch.Cells["EffectiveDate"].Value;
 
-                    dataSetBatchesEntries.ACHEntries.AddACHEntriesRow(entryRow);
+                    // DescriptiveDate is optional and may be DBNull. It is copied only when the cell
+                    // holds a real date, otherwise the new row keeps its default.
+                    if (batch.Cells["DescriptiveDate"].Value is DateTime)
+                        batchRow.DescriptiveDate = (DateTime)batch.Cells["DescriptiveDate"].Value;
+                
+                    dataSetBatchesEntries.ACHBatches.AddACHBatchesRow(batchRow);
+                    // The batch row has to reach the database before its entries are built, because
+                    // the ID read on the next line comes from that insert. The entries then point at
+                    // the new batch.
+                    sqlDataAdapterBatches.Update(dataSetBatchesEntries);   
+
+                    // This ID is assigned on the first adapter update. Read before that update, it
+                    // would not be the stored batch key.
+                    Int32 iBatchId = (Int32)batchRow["ID"];
+
+                    // Entries are read from the grid's child band of the selected batch, so only
+                    // entries visible under that row are copied.
+                    foreach (UltraGridRow entry in batch.ChildBands["ACHBatchACHEntry"].Rows)
+                    {
+                        DataSetBatches.ACHEntriesRow entryRow = dataSetBatchesEntries.ACHEntries.NewACHEntriesRow();
+
+                        entryRow.ACHBatchesID = iBatchId;
+                        entryRow.Name = (String)entry.Cells["Name"].Value;
+                        entryRow.RoutingNumber = (Int32)entry.Cells["RoutingNumber"].Value;
+                        entryRow.AccountNumber = (String)entry.Cells["AccountNumber"].Value;
+                        entryRow.IndividualID = (String)entry.Cells["IndividualID"].Value;
+                        // Credit and debit amounts are swapped on purpose so the new batch undoes the
+                        // original. For example, an entry with CreditAmount 100.00 and DebitAmount 0
+                        // becomes CreditAmount 0 and DebitAmount 100.00.
+                        entryRow.CreditAmount = (Decimal)entry.Cells["DebitAmount"].Value;
+                        entryRow.DebitAmount = (Decimal)entry.Cells["CreditAmount"].Value;
+                        entryRow.AccountType = (Int32)entry.Cells["AccountType"].Value;
+                        entryRow.Prenote = (Boolean)entry.Cells["Prenote"].Value;
+                        entryRow.Addenda = (String)entry.Cells["Addenda"].Value;
+
+                        dataSetBatchesEntries.ACHEntries.AddACHEntriesRow(entryRow);
+                    }
+
+                    sqlDataAdapterEntries.Update(dataSetBatchesEntries);   
                 }
-
-                sqlDataAdapterEntries.Update(dataSetBatchesEntries);   
             }
-
-           AchBatchResume();
+            finally
+            {
+                AchBatchResume();
+            }
         }
 
         private bool VerifyAchBatchSelected(String strErrorMsgResource)
         {
-            // The caller's message resource is not used here. Both checks always show the same
+            // Both checks show the caller's message; callers that pass none get the add-entries
             // message.
             if (ultraGridBatches.Selected.Rows.Count != 1)
             {
-                MessageBox.Show(			this, ResourceManager.GetString("SelectACHRowToAddEntries"), ResourceManager.GetString("Warning"), MessageBoxButtons.OK,		MessageBoxIcon.Exclamation);
+                MessageBox.Show(			this, ResourceManager.GetString(strErrorMsgResource ?? "SelectACHRowToAddEntries"), ResourceManager.GetString("Warning"), MessageBoxButtons.OK,		MessageBoxIcon.Exclamation);
                 return false;
             }
 
@@ -188,7 +199,7 @@ namespace EvreRa.AchWizard
             // it is a batch.
             if (ultraGridBatches.Selected.Rows[0].Band.Key != "ACHBatches")
             {
-                MessageBox.Show(			this, ResourceManager.GetString("SelectACHRowToAddEntries"), ResourceManager.GetString("Warning"), MessageBoxButtons.OK,		MessageBoxIcon.Exclamation);
+                MessageBox.Show(			this, ResourceManager.GetString(strErrorMsgResource ?? "SelectACHRowToAddEntries"), ResourceManager.GetString("Warning"), MessageBoxButtons.OK,		MessageBoxIcon.Exclamation);
                 return false;
             }
 
@@ -213,29 +224,34 @@ namespace EvreRa.AchWizard
             {                 
                 AchBatchSuspend();
 
-                foreach (DataRow row in form.dataSetBatches1.ACHEntries.Rows)
+                try
                 {
-                    DataRow temp = dataSetBatchesEntries.Tables["ACHEntries"].NewRow();
+                    foreach (DataRow row in form.dataSetBatches1.ACHEntries.Rows)
+                    {
+                        DataRow temp = dataSetBatchesEntries.Tables["ACHEntries"].NewRow();
 
-                    temp["ACHBatchesID"] = iAchBatchesID;
-                    temp["Name"] = row["Name"];
-                    temp["RoutingNumber"] = row["RoutingNumber"];
-                    temp["AccountNumber"] = row["AccountNumber"];
-                    temp["IndividualID"] = row["IndividualID"];
-                    temp["CreditAmount"] = row["CreditAmount"];
-                    temp["DebitAmount"] = row["DebitAmount"];
-                    temp["AccountType"] = row["AccountType"];
-                    // Imported rows never carry a prenote or addenda. These fields are set to
-                    // fixed values rather than copied.
-                    temp["Prenote"] = false;
-                    temp["Addenda"] = "";
+                        temp["ACHBatchesID"] = iAchBatchesID;
+                        temp["Name"] = row["Name"];
+                        temp["RoutingNumber"] = row["RoutingNumber"];
+                        temp["AccountNumber"] = row["AccountNumber"];
+                        temp["IndividualID"] = row["IndividualID"];
+                        temp["CreditAmount"] = row["CreditAmount"];
+                        temp["DebitAmount"] = row["DebitAmount"];
+                        temp["AccountType"] = row["AccountType"];
+                        // Imported rows never carry a prenote or addenda. These fields are set to
+                        // fixed values rather than copied.
+                        temp["Prenote"] = false;
+                        temp["Addenda"] = "";
 
-                    dataSetBatchesEntries.Tables["ACHEntries"].Rows.Add(temp);
+                        dataSetBatchesEntries.Tables["ACHEntries"].Rows.Add(temp);
+                    }
+
+                    sqlDataAdapterEntries.Update(dataSetBatchesEntries);   
                 }
-
-                sqlDataAdapterEntries.Update(dataSetBatchesEntries);   
-
-                AchBatchResume();
+                finally
+                {
+                    AchBatchResume();
+                }
             }
         }
 
@@ -257,40 +273,45 @@ namespace EvreRa.AchWizard
             {                 
                 AchBatchSuspend();
 
-                // A row that fails to copy, for example one missing a column or one that breaks a
-                // constraint, is skipped so the rest of the recurring payments still get added.
-                foreach (DataRow row in form.dataSetRecurringView11.RecurringPayments.Rows)
+                try
                 {
-                    try
+                    // A row that fails to copy, for example one missing a column or one that breaks a
+                    // constraint, is skipped so the rest of the recurring payments still get added.
+                    foreach (DataRow row in form.dataSetRecurringView11.RecurringPayments.Rows)
                     {
-                        DataRow temp = dataSetBatchesEntries.ACHEntries.NewRow();
+                        try
+                        {
+                            DataRow temp = dataSetBatchesEntries.ACHEntries.NewRow();
 
-                        temp["ACHBatchesID"] = iAchBatchesID;
-                        // The entry name joins first and last name with a space. A DBNull part
-                        // becomes an empty string, which leaves a stray space.
-                        temp["Name"] = row["FirstName"] + " " + row["LastName"];
-                        temp["RoutingNumber"] = row["RoutingNumber"];
-                        temp["AccountNumber"] = row["AccountNumber"];
-                        temp["IndividualID"] = row["IndividualID"];
-                        temp["CreditAmount"] = row["CreditAmount"];
-                        temp["DebitAmount"] = row["DebitAmount"];
-                        temp["AccountType"] = row["AccountType"];
-                        temp["Prenote"] = false;
-                        temp["Addenda"] = "";
+                            temp["ACHBatchesID"] = iAchBatchesID;
+                            // The entry name joins first and last name with a space. A DBNull part
+                            // becomes an empty string, which leaves a stray space.
+                            temp["Name"] = row["FirstName"] + " " + row["LastName"];
+                            temp["RoutingNumber"] = row["RoutingNumber"];
+                            temp["AccountNumber"] = row["AccountNumber"];
+                            temp["IndividualID"] = row["IndividualID"];
+                            temp["CreditAmount"] = row["CreditAmount"];
+                            temp["DebitAmount"] = row["DebitAmount"];
+                            temp["AccountType"] = row["AccountType"];
+                            temp["Prenote"] = false;
+                            temp["Addenda"] = "";
 
-                        dataSetBatchesEntries.Tables["ACHEntries"].Rows.Add(temp);
+                            dataSetBatchesEntries.Tables["ACHEntries"].Rows.Add(temp);
+                        }
+                        catch (System.Exception)
+                        {
+                            continue;
+                        }
                     }
-                    catch (System.Exception)
-                    {
-                        continue;
-                    }
+
+                    // All added rows are saved in one update after the loop, unlike manual entry,
+                    // which saves each row.
+                    sqlDataAdapterEntries.Update(dataSetBatchesEntries);   
                 }
-
-                // All added rows are saved in one update after the loop, unlike manual entry,
-                // which saves each row.
-                sqlDataAdapterEntries.Update(dataSetBatchesEntries);   
-
-                AchBatchResume();
+                finally
+                {
+                    AchBatchResume();
+                }
             }
         }
 
@@ -335,23 +356,28 @@ namespace EvreRa.AchWizard
             {
                 ClientSuspend();
 
-                dataSetClientsAccounts.ClientsRow temp = dataSetClientsAccounts.Clients.NewClientsRow();
+                try
+                {
+                    dataSetClientsAccounts.ClientsRow temp = dataSetClientsAccounts.Clients.NewClientsRow();
 
-                temp.LastName = form.LastName;
-                temp.FirstName = form.FirstName;
-                temp.Company = form.Company;
-                temp.IndividualID = form.IndividualId;
-                temp.StreetAddress1 = form.StreetAddress1;
-                temp.StreetAddress2 = form.StreetAddress2;
-                temp.StreetAddress3 = form.StreetAddress3;
-                temp.City = form.City;
-                temp.StateProvince = form.State;
-                temp.PostalCode = form.PostalCode;
+                    temp.LastName = form.LastName;
+                    temp.FirstName = form.FirstName;
+                    temp.Company = form.Company;
+                    temp.IndividualID = form.IndividualId;
+                    temp.StreetAddress1 = form.StreetAddress1;
+                    temp.StreetAddress2 = form.StreetAddress2;
+                    temp.StreetAddress3 = form.StreetAddress3;
+                    temp.City = form.City;
+                    temp.StateProvince = form.State;
+                    temp.PostalCode = form.PostalCode;
 
-                dataSetClientsAccounts.Clients.AddClientsRow(temp);
-                sqlDataAdapterClients.Update(dataSetClientsAccounts);         
-
-                ClientResume();
+                    dataSetClientsAccounts.Clients.AddClientsRow(temp);
+                    sqlDataAdapterClients.Update(dataSetClientsAccounts);         
+                }
+                finally
+                {
+                    ClientResume();
+                }
             }
         }
 
@@ -386,20 +412,25 @@ namespace EvreRa.AchWizard
             {
                 ClientSuspend();
 
-                // The new account is linked to the client through ClientsID, which is taken from
-                // the selected client row before the dialog opens.
-                DataRow temp = dataSetClientsAccounts.Tables["ClientsAccounts"].NewRow();
+                try
+                {
+                    // The new account is linked to the client through ClientsID, which is taken from
+                    // the selected client row before the dialog opens.
+                    DataRow temp = dataSetClientsAccounts.Tables["ClientsAccounts"].NewRow();
 
-                temp["AccountName"] = form.AccountName;
-                temp["RoutingNumber"] = form.RoutingNumber;
-                temp["AccountNumber"] = form.AccountNumber;
-                temp["AccountType"] = form.AccountType;
-                temp["ClientsID"] = iClientsID;
+                    temp["AccountName"] = form.AccountName;
+                    temp["RoutingNumber"] = form.RoutingNumber;
+                    temp["AccountNumber"] = form.AccountNumber;
+                    temp["AccountType"] = form.AccountType;
+                    temp["ClientsID"] = iClientsID;
 
-                dataSetClientsAccounts.Tables["ClientsAccounts"].Rows.Add(temp);
-                sqlDataAdapterAccounts.Update(dataSetClientsAccounts);
-
-                ClientResume();
+                    dataSetClientsAccounts.Tables["ClientsAccounts"].Rows.Add(temp);
+                    sqlDataAdapterAccounts.Update(dataSetClientsAccounts);
+                }
+                finally
+                {
+                    ClientResume();
+                }
 
                 // This expands the client row so the new account shows under it. It relies on the
                 // same row still being selected after the refresh.
@@ -504,13 +535,13 @@ namespace EvreRa.AchWizard
             try
             {
                 // Client rows are saved before account rows, so a new client exists before any
-                // account that refers to it. Save errors are ignored and the changes stay pending.
+                // account that refers to it. Save errors are shown and the changes stay pending.
                 sqlDataAdapterClients.Update(dataSetClientsAccounts);
                 sqlDataAdapterAccounts.Update(dataSetClientsAccounts);
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
-                
+                MessageBox.Show(this, ex.Message, ResourceManager.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -521,10 +552,12 @@ namespace EvreRa.AchWizard
                 sqlDataAdapterClients.Update(dataSetClientsAccounts);
                 sqlDataAdapterAccounts.Update(dataSetClientsAccounts);
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
-                // If the delete cannot be saved, the pending changes are accepted so the same
-                // failing delete is not retried. The grid and the database can then differ.
+                // If the delete cannot be saved, the user is told and the pending changes are
+                // accepted so the same failing delete is not retried. The grid and the database
+                // can then differ.
+                MessageBox.Show(this, ex.Message, ResourceManager.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 dataSetClientsAccounts.AcceptChanges();
             }
         }
@@ -536,9 +569,9 @@ namespace EvreRa.AchWizard
                 sqlDataAdapterBatches.Update(dataSetBatchesEntries);
                 sqlDataAdapterEntries.Update(dataSetBatchesEntries);
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
-                
+                MessageBox.Show(this, ex.Message, ResourceManager.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -546,18 +579,20 @@ namespace EvreRa.AchWizard
         {
             try
             {
-                // If an update throws, AchBatchResume is skipped and the batch grid stays
-                // suspended.
+                // If an update throws, the error is shown and the batch grid is still resumed.
                 AchBatchSuspend();
 
                 sqlDataAdapterBatches.Update(dataSetBatchesEntries);
                 sqlDataAdapterEntries.Update(dataSetBatchesEntries);
-
-                AchBatchResume();
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                MessageBox.Show(this, ex.Message, ResourceManager.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 dataSetBatchesEntries.AcceptChanges();
+            }
+            finally
+            {
+                AchBatchResume();
             }
         }
 
@@ -592,9 +627,9 @@ namespace EvreRa.AchWizard
             {
                 sqlDataAdapterRecurring.Update(dataSetRecurring);
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
-
+                MessageBox.Show(this, ex.Message, ResourceManager.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 dataSetRecurring.AcceptChanges();
             }
         }
@@ -605,12 +640,12 @@ namespace EvreRa.AchWizard
             {
                 sqlDataAdapterRecurring.Update(dataSetRecurring);
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
-
-                // A failed recurring save accepts the changes of the batch data set, not the
-                // recurring one.
-                dataSetBatchesEntries.AcceptChanges();
+                MessageBox.Show(this, ex.Message, ResourceManager.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                // A failed recurring save accepts the changes of the recurring data set, like
+                // a failed recurring delete.
+                dataSetRecurring.AcceptChanges();
             }
         }
 

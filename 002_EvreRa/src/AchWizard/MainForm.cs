@@ -156,6 +156,7 @@ namespace EvreRa.AchWizard
 		static void ThreadExceptionHandler(object sender , ThreadExceptionEventArgs args)
 		{
 			Exception ex = args.Exception;
+			MessageBox.Show(ex.Message, ResourceManager.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 		}
 		static void UHHandler(object sender, UnhandledExceptionEventArgs args)
 		{
@@ -372,8 +373,9 @@ namespace EvreRa.AchWizard
 					cn.Close();
 				}
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				MessageBox.Show(this, ex.Message, ResourceManager.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 
 		}
@@ -573,6 +575,9 @@ namespace EvreRa.AchWizard
 			int batchNumber = 1;
 			foreach(UltraGridRow rowBatch in this.ultraGridBatches.Selected.Rows)
 			{
+				// Selected entry rows are no batches and are skipped.
+				if (rowBatch.Band.Key != "ACHBatches")
+					continue;
 				bool debit = false;
 				bool credit = false;
 				EvreRa.Ach.Batch batch = new EvreRa.Ach.Batch();
@@ -685,9 +690,11 @@ namespace EvreRa.AchWizard
 			saveFileDialog.Title = "Save ACH File...";
 			if (saveFileDialog.ShowDialog() == DialogResult.OK)
 			{
-				StreamWriter stream = new StreamWriter(saveFileDialog.FileName,false);
-				stream.Write(sachData);
-				stream.Close();
+				using (StreamWriter stream = new StreamWriter(saveFileDialog.FileName,false))
+				{
+					stream.Write(sachData);
+					stream.Close();
+				}
 			}
 		}
 
@@ -696,7 +703,7 @@ namespace EvreRa.AchWizard
 			if (this.ultraGridBatches.Selected.Rows.Count == 0)
 			{
 				// At least one batch must be selected before sending, because RenderAchFile builds
-				// one batch per selected row.
+				// one batch per selected batch row.
 				MessageBox.Show(this,ResourceManager.GetString("SelectACHRowsToSend"),ResourceManager.GetString("Warning"),MessageBoxButtons.OK,MessageBoxIcon.Warning);
 				return;
 			}
@@ -757,20 +764,27 @@ namespace EvreRa.AchWizard
 			if (achFileDialog.ShowDialog(this) == DialogResult.OK)
 			{
 				AchBatchSuspend();
-				DataSetBatches.ACHBatchesRow row = (DataSetBatches.ACHBatchesRow)this.dataSetBatchesEntries.ACHBatches.NewACHBatchesRow();
-				row.StandardEntryClass = achFileDialog.AchStandardEntryClass;
-				row.Description = achFileDialog.Description;
-                row.DiscretionaryData = achFileDialog.DiscretionaryData;
-                row.EffectiveDate = achFileDialog.EffectiveEntryDate;
-				row.CreateDate = DateTime.Now;
-				if (achFileDialog.CompanyDescriptiveDate != null)
-					row.DescriptiveDate = (DateTime)achFileDialog.CompanyDescriptiveDate;
-				this.dataSetBatchesEntries.ACHBatches.AddACHBatchesRow(row);
-				// Update writes the new row so the database-generated ID can be read back and used
-				// as the parent of the first entry.
-				sqlDataAdapterBatches.Update(this.dataSetBatchesEntries);
-				int batchId = (int)row["ID"];
-				AchBatchResume();
+				int batchId;
+				try
+				{
+					DataSetBatches.ACHBatchesRow row = (DataSetBatches.ACHBatchesRow)this.dataSetBatchesEntries.ACHBatches.NewACHBatchesRow();
+					row.StandardEntryClass = achFileDialog.AchStandardEntryClass;
+					row.Description = achFileDialog.Description;
+	                row.DiscretionaryData = achFileDialog.DiscretionaryData;
+	                row.EffectiveDate = achFileDialog.EffectiveEntryDate;
+					row.CreateDate = DateTime.Now;
+					if (achFileDialog.CompanyDescriptiveDate != null)
+						row.DescriptiveDate = (DateTime)achFileDialog.CompanyDescriptiveDate;
+					this.dataSetBatchesEntries.ACHBatches.AddACHBatchesRow(row);
+					// Update writes the new row so the database-generated ID can be read back and used
+					// as the parent of the first entry.
+					sqlDataAdapterBatches.Update(this.dataSetBatchesEntries);
+					batchId = (int)row["ID"];
+				}
+				finally
+				{
+					AchBatchResume();
+				}
 				AchBatchNewEntry(batchId,achFileDialog.AchStandardEntryClass);
 
 				// This assumes the new batch appears as the last top-level grid row.
