@@ -2,7 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using EvreRa.AchWizard;
 using Infragistics.Win.UltraWinEditors;
@@ -197,6 +200,51 @@ namespace Tests
 				Assert.Contains("404", error);
 				Assert.Equal(1L, app.Count("Banks"));
 				Assert.Equal("WELLS FARGO BANK", app.Execute("SELECT BankName FROM Banks WHERE RoutingNumber = 121000248"));
+			}
+		}
+
+		// Sends the download of fpddir.txt to a server here that answers without a Content-Length.
+		class NoLength : IWebRequestCreate
+		{
+			public static int Port;
+			public WebRequest Create(Uri uri)
+			{
+				return WebRequest.CreateDefault(Port == 0 ? uri : new Uri("http://127.0.0.1:" + Port + "/fpddir.txt"));
+			}
+		}
+
+		static readonly bool noLength = WebRequest.RegisterPrefix("https://www.fededirectory.frb.org/fpddir.txt", new NoLength());
+
+		// A directory sent without a Content-Length loads like any other.
+		[Fact]
+		public void UpdateAbaLoadsADirectorySentWithoutItsLength()
+		{
+			TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+			listener.Start();
+			Task.Run(() =>
+			{
+				using (TcpClient client = listener.AcceptTcpClient())
+				using (StreamReader request = new StreamReader(client.GetStream()))
+				{
+					while (request.ReadLine().Length > 0) { }
+					byte[] body = Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\n\r\n"
+						+ "021000021JPMCHASE          JPMORGAN CHASE BANK, NA             NYNEW YORK                 Y Y20240102\n");
+					client.GetStream().Write(body, 0, body.Length);
+				}
+			});
+			using (App app = new App())
+			{
+				NoLength.Port = noLength ? ((IPEndPoint)listener.LocalEndpoint).Port : 0;
+				try
+				{
+					Assert.Contains("Loading ABA database phase 1: JPMORGAN CHASE BANK, NA ... 100", UpdateAba(app));
+				}
+				finally
+				{
+					NoLength.Port = 0;
+					listener.Stop();
+				}
+				Assert.Equal(9L, app.Count("Banks"));
 			}
 		}
 	}

@@ -136,63 +136,64 @@ namespace EvreRa.AchWizard
             // request the application makes.
             System.Net.ServicePointManager.CertificatePolicy = new AcceptAllCertificatePolicy();
 			HttpWebRequest req = (HttpWebRequest)WebRequest.Create("https://www.fededirectory.frb.org/fpddir.txt");
-			WebResponse resp = req.GetResponse();
-			StreamReader reader = new StreamReader(resp.GetResponseStream());
-			
-			long fileLength = resp.ContentLength/102;
-
-			string listEntry;
-			long counter = 0;
-
-			do 
+			using (WebResponse resp = req.GetResponse())
+			using (StreamReader reader = new StreamReader(resp.GetResponseStream()))
 			{
-				Application.DoEvents();
-				listEntry = reader.ReadLine();
-				counter ++;
-				// An empty line or end of stream ends the load; nothing after it is read.
-				if ( (listEntry == null) || (listEntry.Length == 0) )
-					break;
+			
+				long fileLength = Math.Max(1, resp.ContentLength/102);
 
-				decimal progress = ( (decimal) counter / (decimal) fileLength) * 100;
-				progress = (decimal) decimal.Ceiling(progress);
-				this.ultraProgressBar1.Value = (int)progress;
+				string listEntry;
+				long counter = 0;
 
-				int routingNumber = 0;
-
-				// Fixed columns: routing number 0-8, name 27-62, state 63-64, city 65-89. A line
-				// shorter than 90 characters throws outside the try below and aborts the whole
-				// update.
-				routingNumber = Convert.ToInt32(listEntry.Substring(0, 9), CultureInfo.InvariantCulture);
-				string bankName = listEntry.Substring(27, 36).Trim();
-				string city, state;
-				state = listEntry.Substring(63, 2);
-				city = listEntry.Substring(65, 25).Trim();
-
-				this.ultraLabel1.Text = "Loading ABA database phase 1: " + bankName + " ...";
-
-				try
+				do 
 				{
-					SqlCommand cmd = this.sqlConnection1.CreateCommand();
-					cmd.Transaction = trans;
-					cmd.CommandText = "INSERT INTO Banks (RoutingNumber, BankName, City, State) VALUES (@RoutingNumber, @BankName, @City, @State)";
-					cmd.Parameters.Add("@RoutingNumber", routingNumber);
-					cmd.Parameters.Add("@BankName", bankName);
-					cmd.Parameters.Add("@City", city);
-					cmd.Parameters.Add("@State", state);
+					Application.DoEvents();
+					listEntry = reader.ReadLine();
+					counter ++;
+					// An empty line or end of stream ends the load; nothing after it is read.
+					if ( (listEntry == null) || (listEntry.Length == 0) )
+						break;
 
-					// A failing insert, such as a routing number already loaded, skips only that
-					// row.
-					cmd.ExecuteNonQuery();
-					cmd.Dispose();
-				}
-				catch(Exception)
-				{
-					// Most likley its a duplicate key somewhere, that's ok
-				}
+					decimal progress = ( (decimal) counter / (decimal) fileLength) * 100;
+					progress = (decimal) decimal.Ceiling(progress);
+					this.ultraProgressBar1.Value = (int)Math.Min(progress, this.ultraProgressBar1.Maximum);
 
-			}while(listEntry.Length > 0);
+					int routingNumber = 0;
 
-			reader.Close();
+					// Fixed columns: routing number 0-8, name 27-62, state 63-64, city 65-89. A line
+					// shorter than 90 characters throws outside the try below and aborts the whole
+					// update.
+					routingNumber = Convert.ToInt32(listEntry.Substring(0, 9), CultureInfo.InvariantCulture);
+					string bankName = listEntry.Substring(27, 36).Trim();
+					string city, state;
+					state = listEntry.Substring(63, 2);
+					city = listEntry.Substring(65, 25).Trim();
+
+					this.ultraLabel1.Text = "Loading ABA database phase 1: " + bankName + " ...";
+
+					try
+					{
+						SqlCommand cmd = this.sqlConnection1.CreateCommand();
+						cmd.Transaction = trans;
+						cmd.CommandText = "INSERT INTO Banks (RoutingNumber, BankName, City, State) VALUES (@RoutingNumber, @BankName, @City, @State)";
+						cmd.Parameters.Add("@RoutingNumber", routingNumber);
+						cmd.Parameters.Add("@BankName", bankName);
+						cmd.Parameters.Add("@City", city);
+						cmd.Parameters.Add("@State", state);
+
+						// A failing insert, such as a routing number already loaded, skips only that
+						// row.
+						cmd.ExecuteNonQuery();
+						cmd.Dispose();
+					}
+					catch(Exception)
+					{
+						// Most likley its a duplicate key somewhere, that's ok
+					}
+
+				}while(listEntry.Length > 0);
+
+			}
 
 		}
 
@@ -200,60 +201,61 @@ namespace EvreRa.AchWizard
 		{
 			System.Net.ServicePointManager.CertificatePolicy = new AcceptAllCertificatePolicy();
 			HttpWebRequest req = (HttpWebRequest)WebRequest.Create("https://www.fededirectory.frb.org/FedACHdir.txt");
-			WebResponse resp = req.GetResponse();
-			StreamReader reader = new StreamReader(resp.GetResponseStream());
-			
-			// Same estimate, at 155 bytes per line.
-			long fileLength = resp.ContentLength/155;
-
-			string listEntry;
-			long counter = 0;
-
-			do 
+			using (WebResponse resp = req.GetResponse())
+			using (StreamReader reader = new StreamReader(resp.GetResponseStream()))
 			{
-				Application.DoEvents();
-				listEntry = reader.ReadLine();
-				counter ++;
-				if ( (listEntry == null) || (listEntry.Length == 0) )
-					break;
+			
+				// Same estimate, at 155 bytes per line.
+				long fileLength = Math.Max(1, resp.ContentLength/155);
 
-				decimal progress = ( (decimal) counter / (decimal) fileLength) * 100;
-				progress = (decimal) decimal.Ceiling(progress);
-				this.ultraProgressBar1.Value = (int)progress;
+				string listEntry;
+				long counter = 0;
 
-				int routingNumber = 0;
-
-				routingNumber = Convert.ToInt32(listEntry.Substring(0, 9), CultureInfo.InvariantCulture);
-				// This layout: name 35-70, city 107-126, state 127-128, so lines need at least 129
-				// characters.
-				string bankName = listEntry.Substring(35, 36).Trim();
-				string city, state;
-				state = listEntry.Substring(127, 2);
-				city = listEntry.Substring(107, 20).Trim();
-
-				this.ultraLabel1.Text = "Loading ABA database phase 2: " + bankName + " ...";
-
-				try
+				do 
 				{
-					SqlCommand cmd = this.sqlConnection1.CreateCommand();
-					cmd.Transaction = trans;
-					cmd.CommandText = "INSERT INTO Banks (RoutingNumber, BankName, City, State) VALUES (@RoutingNumber, @BankName, @City, @State)";
-					cmd.Parameters.Add("@RoutingNumber", routingNumber);
-					cmd.Parameters.Add("@BankName", bankName);
-					cmd.Parameters.Add("@City", city);
-					cmd.Parameters.Add("@State", state);
+					Application.DoEvents();
+					listEntry = reader.ReadLine();
+					counter ++;
+					if ( (listEntry == null) || (listEntry.Length == 0) )
+						break;
 
-					cmd.ExecuteNonQuery();
-					cmd.Dispose();
-				}
-				catch(Exception)
-				{
-					// Most likley its a duplicate key somewhere, that's ok
-				}
+					decimal progress = ( (decimal) counter / (decimal) fileLength) * 100;
+					progress = (decimal) decimal.Ceiling(progress);
+					this.ultraProgressBar1.Value = (int)Math.Min(progress, this.ultraProgressBar1.Maximum);
 
-			}while(listEntry.Length > 0);
+					int routingNumber = 0;
 
-			reader.Close();
+					routingNumber = Convert.ToInt32(listEntry.Substring(0, 9), CultureInfo.InvariantCulture);
+					// This layout: name 35-70, city 107-126, state 127-128, so lines need at least 129
+					// characters.
+					string bankName = listEntry.Substring(35, 36).Trim();
+					string city, state;
+					state = listEntry.Substring(127, 2);
+					city = listEntry.Substring(107, 20).Trim();
+
+					this.ultraLabel1.Text = "Loading ABA database phase 2: " + bankName + " ...";
+
+					try
+					{
+						SqlCommand cmd = this.sqlConnection1.CreateCommand();
+						cmd.Transaction = trans;
+						cmd.CommandText = "INSERT INTO Banks (RoutingNumber, BankName, City, State) VALUES (@RoutingNumber, @BankName, @City, @State)";
+						cmd.Parameters.Add("@RoutingNumber", routingNumber);
+						cmd.Parameters.Add("@BankName", bankName);
+						cmd.Parameters.Add("@City", city);
+						cmd.Parameters.Add("@State", state);
+
+						cmd.ExecuteNonQuery();
+						cmd.Dispose();
+					}
+					catch(Exception)
+					{
+						// Most likley its a duplicate key somewhere, that's ok
+					}
+
+				}while(listEntry.Length > 0);
+
+			}
 
 		}
 
