@@ -122,11 +122,11 @@ namespace EvreRa.ACHWizard
 		{
 		}
 
-		private void PurgeDB()
+		private OleDbTransaction PurgeDB()
 		{
 			this.oleDbConnection1.Open();
-			// The delete commits on its own, so the Banks table is already empty when UpdateDB2
-			// starts.
+			// The delete is committed with the load in UpdateDB2, so a failed load leaves the Banks
+			// table as it was.
 			OleDbTransaction myTrans = this.oleDbConnection1.BeginTransaction();
 
 			this.ultraLabel1.Text = "Purging ABA database...";
@@ -137,8 +137,7 @@ namespace EvreRa.ACHWizard
 			myCommand.CommandText = "DELETE FROM Banks";
 			myCommand.ExecuteNonQuery();
 			myCommand.Dispose();
-			myTrans.Commit();
-			this.oleDbConnection1.Close();
+			return myTrans;
 		}
 
 		private void UpdateDB()
@@ -148,7 +147,7 @@ namespace EvreRa.ACHWizard
 
 			FileInfo fileInfo = new FileInfo("fpddir.txt");
 			long i64FileSize = fileInfo.Length;
-			long i64Lines = i64FileSize / 102;
+			long i64Lines = Math.Max(1, i64FileSize / 102);
 			StreamReader fpdFile = new StreamReader("fpddir.txt");
 			string Line;
 			long i64Line=0;
@@ -163,7 +162,7 @@ namespace EvreRa.ACHWizard
 				if (Line.Length == 0) break;
 				decimal mPercentComplete = ((decimal)i64Line/(decimal)i64Lines) * 100;
 				mPercentComplete = (decimal)Math.Ceiling((double)mPercentComplete);
-				this.ultraProgressBar1.Value = (int)mPercentComplete;
+				this.ultraProgressBar1.Value = (int)Math.Min(mPercentComplete, this.ultraProgressBar1.Maximum);
 				int RoutingNumber = 0;
 				RoutingNumber = System.Convert.ToInt32(Line.Substring(0,9));
 				string BankName = Line.Substring(27,36).Trim();
@@ -189,60 +188,58 @@ namespace EvreRa.ACHWizard
 			this.oleDbConnection1.Close();
 		}
 
-		private void UpdateDB2()
+		private void UpdateDB2(OleDbTransaction myTrans)
 		{
-			this.oleDbConnection1.Open();
-			// All inserts share one transaction, and no new row is visible until the commit after
-			// the loop.
-			OleDbTransaction myTrans = this.oleDbConnection1.BeginTransaction();
-
+			// All inserts share the purge's transaction, and no change is visible until the commit
+			// after the loop.
 			FileInfo fileInfo = new FileInfo("FedACHDir.txt");
 			long i64FileSize = fileInfo.Length;
 			// The line count is estimated at 155 bytes per record, line break included. A
 			// 1,550,000-byte file gives 10,000 lines.
-			long i64Lines = i64FileSize / 155;
-			StreamReader fpdFile = new StreamReader("FedACHDir.txt");
-			string Line;
-			long i64Line=0;
-
-
-			do 
+			long i64Lines = Math.Max(1, i64FileSize / 155);
+			using (StreamReader fpdFile = new StreamReader("FedACHDir.txt"))
 			{
-				System.Windows.Forms.Application.DoEvents();
-				Line = fpdFile.ReadLine();
-				i64Line += 1;
-				// Reading stops at end of file or at the first empty line. Lines after a blank one
-				// are not loaded.
-				if (Line == null) break;
-				if (Line.Length == 0) break;
-				decimal mPercentComplete = ((decimal)i64Line/(decimal)i64Lines) * 100;
-				mPercentComplete = (decimal)Math.Ceiling((double)mPercentComplete);
-				this.ultraProgressBar1.Value = (int)mPercentComplete;
-				int RoutingNumber = 0;
-				// Fixed columns are routing number 0-8, bank name 35-70, city 107-126 and state
-				// 127-128. A line under 129 characters throws. ToInt32 drops leading zeros.
-				RoutingNumber = System.Convert.ToInt32(Line.Substring(0,9));
-				string BankName = Line.Substring(35,36).Trim();
-				string State = Line.Substring(127,2);
-				string City = Line.Substring(107,20).Trim();
-				this.ultraLabel1.Text = "Loading ABA database: " + BankName + " ...";
+				string Line;
+				long i64Line=0;
 
-				OleDbCommand myCommand= this.oleDbConnection1.CreateCommand();
-				myCommand.Transaction = myTrans;
 
-				// OleDb binds parameters by position, not by name, so the Add calls must stay in
-				// VALUES order.
-				myCommand.CommandText = "INSERT INTO Banks (RoutingNumber, BankName, City, State) VALUES (@RoutingNumber, @BankName, @City, @State)";
-				myCommand.Parameters.Add("@RoutingNumber",RoutingNumber);
-				myCommand.Parameters.Add("@BankName",BankName);
-				myCommand.Parameters.Add("@City",City);
-				myCommand.Parameters.Add("@State",State);
-				myCommand.ExecuteNonQuery();
-				myCommand.Dispose();
+				do 
+				{
+					System.Windows.Forms.Application.DoEvents();
+					Line = fpdFile.ReadLine();
+					i64Line += 1;
+					// Reading stops at end of file or at the first empty line. Lines after a blank one
+					// are not loaded.
+					if (Line == null) break;
+					if (Line.Length == 0) break;
+					decimal mPercentComplete = ((decimal)i64Line/(decimal)i64Lines) * 100;
+					mPercentComplete = (decimal)Math.Ceiling((double)mPercentComplete);
+					this.ultraProgressBar1.Value = (int)Math.Min(mPercentComplete, this.ultraProgressBar1.Maximum);
+					int RoutingNumber = 0;
+					// Fixed columns are routing number 0-8, bank name 35-70, city 107-126 and state
+					// 127-128. A line under 129 characters throws. ToInt32 drops leading zeros.
+					RoutingNumber = System.Convert.ToInt32(Line.Substring(0,9));
+					string BankName = Line.Substring(35,36).Trim();
+					string State = Line.Substring(127,2);
+					string City = Line.Substring(107,20).Trim();
+					this.ultraLabel1.Text = "Loading ABA database: " + BankName + " ...";
 
-			} while (Line.Length > 0);
+					OleDbCommand myCommand= this.oleDbConnection1.CreateCommand();
+					myCommand.Transaction = myTrans;
 
-			fpdFile.Close();
+					// OleDb binds parameters by position, not by name, so the Add calls must stay in
+					// VALUES order.
+					myCommand.CommandText = "INSERT INTO Banks (RoutingNumber, BankName, City, State) VALUES (@RoutingNumber, @BankName, @City, @State)";
+					myCommand.Parameters.Add("@RoutingNumber",RoutingNumber);
+					myCommand.Parameters.Add("@BankName",BankName);
+					myCommand.Parameters.Add("@City",City);
+					myCommand.Parameters.Add("@State",State);
+					myCommand.ExecuteNonQuery();
+					myCommand.Dispose();
+
+				} while (Line.Length > 0);
+
+			}
 			myTrans.Commit();
 			this.oleDbConnection1.Close();
 		}
@@ -255,10 +252,17 @@ namespace EvreRa.ACHWizard
 		private void timer1_Tick(object sender, System.EventArgs e)
 		{
 			timer1.Enabled = false;
-			PurgeDB();
-			UpdateDB2();
-			Thread.Sleep(500);
-			Close();
+			try
+			{
+				UpdateDB2(PurgeDB());
+				Thread.Sleep(500);
+			}
+			finally
+			{
+				// After a failure this rolls back the purge and the load, and the dialog still closes.
+				this.oleDbConnection1.Close();
+				Close();
+			}
 		}
 
 	}
