@@ -14,7 +14,7 @@ namespace Tests
 	// without saved settings, and answers the dialogs that its jobs open.
 	public sealed class App : IDisposable
 	{
-		public static readonly string Sources = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../002_EvreRa/src/AchWizard")) + "/";
+		public static readonly string Sources = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../EvreRa/src/AchWizard")) + "/";
 		public const string Settings = "<Settings><CompanyName value='Example Company'/><CompanyEIN value='123456789'/>"
 			+ "<BankName value='WELLS FARGO BANK'/><BankRoutingNumber value='121000248'/><BankAccountNumber value='987654'/>"
 			+ "<DestinationName value='FEDERAL RESERVE'/><DestinationRoutingNumber value='91000019'/>"
