@@ -9,7 +9,7 @@ namespace EvreRa.Ach
 	public class AddendaRecord
 	{
         private const int RecordType = 7;
-        private const int AddenaTypeCode = 5;
+        private const int AddendaTypeCode = 5;
 
         public string AddendaText;
         public int AddendaSequenceNumber;
@@ -22,7 +22,7 @@ namespace EvreRa.Ach
         internal void AddToString(StringBuilder aBuilder, bool bAddCRLF)
         {
             aBuilder.Append(RecordType.ToString("0"));
-            aBuilder.Append(AddenaTypeCode.ToString("00"));
+            aBuilder.Append(AddendaTypeCode.ToString("00"));
             AchFile.AddString(aBuilder, AddendaText, 80);
             aBuilder.Append(AddendaSequenceNumber.ToString("0000"));
             aBuilder.Append((TraceNumber % 10000000).ToString("0000000"));

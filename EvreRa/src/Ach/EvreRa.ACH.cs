@@ -11,7 +11,7 @@ namespace EvreRa.ACH
 	public class AddendaRecord
 	{
 		const int RecordType = 7;
-		const int AddenaTypeCode = 5;
+		const int AddendaTypeCode = 5;
 		
 		public string AddendaText;
 		public int AddendaSequenceNumber;
@@ -24,7 +24,7 @@ namespace EvreRa.ACH
 		internal void AddToString(StringBuilder aBuilder, bool bAddCRLF)
 		{
 			aBuilder.Append(RecordType.ToString("0"));
-			aBuilder.Append(AddenaTypeCode.ToString("00"));
+			aBuilder.Append(AddendaTypeCode.ToString("00"));
 			ACHFile.AddString(aBuilder, this.AddendaText, 80);
 			aBuilder.Append(this.AddendaSequenceNumber.ToString("0000"));
 			aBuilder.Append((this.TraceNumber % 10000000).ToString("0000000"));
