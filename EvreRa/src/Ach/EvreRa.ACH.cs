@@ -269,8 +269,8 @@ namespace EvreRa.ACH
 			AddFormattedValue(aBuilder, PriorityCode, "00", 2, true);
 			// The leading space is literal, followed by nine zero-padded digits, giving ten
 			// characters. Any other length throws.
-			AddFormattedValue(aBuilder, this.ImmeidateDestination, " 000000000", BlockingFactor, true);
-			AddFormattedValue(aBuilder, this.ImmediateOrigin, " 000000000", BlockingFactor, true);
+			AddFormattedValue(aBuilder, this.ImmeidateDestination, " 000000000", 10, true);
+			AddFormattedValue(aBuilder, this.ImmediateOrigin, " 000000000", 10, true);
 			aBuilder.Append(this.FileCreationDateTime.ToString("yyMMddHHmm"));
 			aBuilder.Append(this.FileIDModifier);
 			AddFormattedValue(aBuilder, iRecordSize, "000", 3, true);
@@ -310,9 +310,9 @@ namespace EvreRa.ACH
 			AddFormattedValue(aBuilder, this.Batches.Count, "000000", 6, true);
 			AddFormattedValue(aBuilder, (iRecordCount + BlockingFactor - 1) / BlockingFactor, "000000", 6, true);
 			AddFormattedValue(aBuilder, iTotalEntryCount, "00000000", 8, true);
-			AddFormattedValue(aBuilder, this.TransactionRoutingNumberHash % 10000000000, "0000000000", BlockingFactor, true);
-			AddDollars(aBuilder, this.TotalDebits, BlockingFactor);
-			AddDollars(aBuilder, this.TotalCredits, BlockingFactor);
+			AddFormattedValue(aBuilder, this.TransactionRoutingNumberHash % 10000000000, "0000000000", 10, true);
+			AddDollars(aBuilder, this.TotalDebits, 10);
+			AddDollars(aBuilder, this.TotalCredits, 10);
 					
 			// Reserved space 
 			string strReserved = "";
