@@ -153,15 +153,11 @@ namespace EvreRa.Ach
                 switch (aDetail.TransactionCode)
                 {
                     case EntryDetail.TransactionCodes.CreditToChecking:
-                        TotalCredits += aDetail.TransactionAmount;
-                        break;
                     case EntryDetail.TransactionCodes.CreditToGeneralLedger:
                     case EntryDetail.TransactionCodes.CreditToSavings:
                         TotalCredits += aDetail.TransactionAmount;
                         break;
                     case EntryDetail.TransactionCodes.DebitToChecking:
-                        TotalDebits += aDetail.TransactionAmount;
-                        break;
                     case EntryDetail.TransactionCodes.DebitToGeneralLedger:
                     case EntryDetail.TransactionCodes.DebitToSavings:
                         TotalDebits += aDetail.TransactionAmount;
@@ -349,9 +345,7 @@ namespace EvreRa.Ach
             AddFormattedValue(aBuilder, TransactionRoutingNumberHash % 10000000000, "0000000000", 10, true);
             AddDollars(aBuilder, TotalDebits, 10);
             AddDollars(aBuilder, TotalCredits, 10);
-            string strBlank = "";
-            strBlank = strBlank.PadRight(39, ' ');
-            aBuilder.Append(strBlank);
+            aBuilder.Append(new string(' ', 39));
 
             if (bAddCRLF)
             {
@@ -452,11 +446,10 @@ namespace EvreRa.Ach
             decimal dWholeNumber = decimal.Floor(dAmount);
             decimal dCents = (dAmount - dWholeNumber) * 100;
 
-            string strFormat = "";
-            strFormat = strFormat.PadRight(iDollarChars, '0');
+            string strFormat = new string('0', iDollarChars);
 
-            aBuilder.AppendFormat(dWholeNumber.ToString(strFormat), string.Empty);
-            aBuilder.AppendFormat(dCents.ToString("00"), string.Empty);
+            aBuilder.Append(dWholeNumber.ToString(strFormat));
+            aBuilder.Append(dCents.ToString("00"));
 
         }
 	}

@@ -76,7 +76,7 @@ namespace EvreRa.ACH
 			CalculateTotalsAndHash();
 
 			aBuilder.Append(RecordTypeHeader.ToString("0"));
-			aBuilder.Append(((int)this.ACHServiceClassCode).ToString("D"));
+			aBuilder.Append(this.ACHServiceClassCode.ToString("D"));
 			ACHFile.AddString(aBuilder, this.CompanyName, 16);
 			ACHFile.AddString(aBuilder, this.CompanyDiscretionaryData, 20);
 			// In this custom format the leading "1" is a literal character followed by nine
@@ -109,7 +109,7 @@ namespace EvreRa.ACH
 			
 			// Batch Footer
 			aBuilder.Append(RecordTypeFooter.ToString("0"));
-			aBuilder.Append(((int)this.ACHServiceClassCode).ToString("D"));
+			aBuilder.Append(this.ACHServiceClassCode.ToString("D"));
 			aBuilder.Append(iEntryHashCount.ToString("000000"));
 			aBuilder.Append((this.TransactionRoutingNumberHash % 10000000000).ToString("0000000000"));
 			ACHFile.AddDollars(aBuilder, this.TotalDebits, 10);
@@ -315,9 +315,7 @@ namespace EvreRa.ACH
 			AddDollars(aBuilder, this.TotalCredits, 10);
 					
 			// Reserved space 
-			string strReserved = "";
-			strReserved = strReserved.PadRight(39, ' ');
-			aBuilder.Append(strReserved);
+			aBuilder.Append(new string(' ', 39));
 
 			if (bAddCRLF)
 				aBuilder.Append("\r\n");
@@ -408,10 +406,9 @@ namespace EvreRa.ACH
 		{
 			decimal dDollars = decimal.Floor(dAmount);
 			decimal dCents = (dAmount - dDollars) * 100;
-			string strDollarFormat = "";
-			strDollarFormat = strDollarFormat.PadRight(iDollarChars, '0');
-			aBuilder.AppendFormat(dDollars.ToString(strDollarFormat));
-			aBuilder.AppendFormat(dCents.ToString("00"));
+			string strDollarFormat = new string('0', iDollarChars);
+			aBuilder.Append(dDollars.ToString(strDollarFormat));
+			aBuilder.Append(dCents.ToString("00"));
 		}
 
 	}
