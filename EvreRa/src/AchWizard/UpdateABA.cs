@@ -154,8 +154,8 @@ namespace EvreRa.AchWizard
 					if ( (listEntry == null) || (listEntry.Length == 0) )
 						break;
 
-					decimal progress = ( (decimal) counter / (decimal) fileLength) * 100;
-					progress = (decimal) decimal.Ceiling(progress);
+					decimal progress = ( (decimal) counter / fileLength) * 100;
+					progress = decimal.Ceiling(progress);
 					this.ultraProgressBar1.Value = (int)Math.Min(progress, this.ultraProgressBar1.Maximum);
 
 					int routingNumber = 0;
@@ -219,8 +219,8 @@ namespace EvreRa.AchWizard
 					if ( (listEntry == null) || (listEntry.Length == 0) )
 						break;
 
-					decimal progress = ( (decimal) counter / (decimal) fileLength) * 100;
-					progress = (decimal) decimal.Ceiling(progress);
+					decimal progress = ( (decimal) counter / fileLength) * 100;
+					progress = decimal.Ceiling(progress);
 					this.ultraProgressBar1.Value = (int)Math.Min(progress, this.ultraProgressBar1.Maximum);
 
 					int routingNumber = 0;
