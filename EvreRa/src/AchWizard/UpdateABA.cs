@@ -140,7 +140,7 @@ namespace EvreRa.AchWizard
 			using (StreamReader reader = new StreamReader(resp.GetResponseStream()))
 			{
 			
-				long fileLength = Math.Max(1, resp.ContentLength/102);
+				long estimatedLines = Math.Max(1, resp.ContentLength/102);
 
 				string listEntry;
 				long counter = 0;
@@ -154,7 +154,7 @@ namespace EvreRa.AchWizard
 					if ( (listEntry == null) || (listEntry.Length == 0) )
 						break;
 
-					decimal progress = ( (decimal) counter / fileLength) * 100;
+					decimal progress = ( (decimal) counter / estimatedLines) * 100;
 					progress = decimal.Ceiling(progress);
 					this.ultraProgressBar1.Value = (int)Math.Min(progress, this.ultraProgressBar1.Maximum);
 
@@ -206,7 +206,7 @@ namespace EvreRa.AchWizard
 			{
 			
 				// Same estimate, at 155 bytes per line.
-				long fileLength = Math.Max(1, resp.ContentLength/155);
+				long estimatedLines = Math.Max(1, resp.ContentLength/155);
 
 				string listEntry;
 				long counter = 0;
@@ -219,7 +219,7 @@ namespace EvreRa.AchWizard
 					if ( (listEntry == null) || (listEntry.Length == 0) )
 						break;
 
-					decimal progress = ( (decimal) counter / fileLength) * 100;
+					decimal progress = ( (decimal) counter / estimatedLines) * 100;
 					progress = decimal.Ceiling(progress);
 					this.ultraProgressBar1.Value = (int)Math.Min(progress, this.ultraProgressBar1.Maximum);
 
