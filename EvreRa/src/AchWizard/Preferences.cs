@@ -47,7 +47,7 @@ namespace EvreRa.AchWizard
         private Infragistics.Win.UltraWinEditors.UltraNumericEditor textBoxFtpPort;
         private Infragistics.Win.UltraWinEditors.UltraTextEditor textBoxFtpPassword;
         private Infragistics.Win.UltraWinEditors.UltraCheckEditor checkBoxFtpPassiveMode;
-        private Infragistics.Win.UltraWinEditors.UltraCheckEditor checkBoxValidRoutingNumbers;
+        private Infragistics.Win.UltraWinEditors.UltraCheckEditor checkBoxIgnoreInvalidRoutingNumbers;
         private Infragistics.Win.UltraWinEditors.UltraCheckEditor checkBoxAddCRLF;
         private Infragistics.Win.Misc.UltraLabel ultraLabel14;
         private Infragistics.Win.UltraWinEditors.UltraTextEditor textBoxFtpRemotePath;
@@ -163,7 +163,7 @@ namespace EvreRa.AchWizard
             this.ultraLabel10 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraTabPageControl3 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
             this.checkBoxAddCRLF = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
-            this.checkBoxValidRoutingNumbers = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
+            this.checkBoxIgnoreInvalidRoutingNumbers = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
             this.textBoxOutputDirectory = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.ultraLabel9 = new Infragistics.Win.Misc.UltraLabel();
             this.checkBoxTasklistOnStartup = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
@@ -671,7 +671,7 @@ namespace EvreRa.AchWizard
             // ultraTabPageControl3
             // 
             this.ultraTabPageControl3.Controls.Add(this.checkBoxAddCRLF);
-            this.ultraTabPageControl3.Controls.Add(this.checkBoxValidRoutingNumbers);
+            this.ultraTabPageControl3.Controls.Add(this.checkBoxIgnoreInvalidRoutingNumbers);
             this.ultraTabPageControl3.Controls.Add(this.textBoxOutputDirectory);
             this.ultraTabPageControl3.Controls.Add(this.ultraLabel9);
             this.ultraTabPageControl3.Controls.Add(this.checkBoxTasklistOnStartup);
@@ -697,17 +697,17 @@ namespace EvreRa.AchWizard
             this.checkBoxAddCRLF.TabIndex = 1;
             this.checkBoxAddCRLF.Text = "Add Carriage Return";
             // 
-            // checkBoxValidRoutingNumbers
+            // checkBoxIgnoreInvalidRoutingNumbers
             // 
-            this.checkBoxValidRoutingNumbers.BackColor = System.Drawing.Color.Transparent;
-            this.helpProvider1.SetHelpKeyword(this.checkBoxValidRoutingNumbers, "/Configuration/Preferences.htm");
-            this.helpProvider1.SetHelpNavigator(this.checkBoxValidRoutingNumbers, System.Windows.Forms.HelpNavigator.Topic);
-            this.checkBoxValidRoutingNumbers.Location = new System.Drawing.Point(8, 80);
-            this.checkBoxValidRoutingNumbers.Name = "checkBoxValidRoutingNumbers";
-            this.helpProvider1.SetShowHelp(this.checkBoxValidRoutingNumbers, true);
-            this.checkBoxValidRoutingNumbers.Size = new System.Drawing.Size(184, 20);
-            this.checkBoxValidRoutingNumbers.TabIndex = 3;
-            this.checkBoxValidRoutingNumbers.Text = "Ignore Invalid Routing Numbers";
+            this.checkBoxIgnoreInvalidRoutingNumbers.BackColor = System.Drawing.Color.Transparent;
+            this.helpProvider1.SetHelpKeyword(this.checkBoxIgnoreInvalidRoutingNumbers, "/Configuration/Preferences.htm");
+            this.helpProvider1.SetHelpNavigator(this.checkBoxIgnoreInvalidRoutingNumbers, System.Windows.Forms.HelpNavigator.Topic);
+            this.checkBoxIgnoreInvalidRoutingNumbers.Location = new System.Drawing.Point(8, 80);
+            this.checkBoxIgnoreInvalidRoutingNumbers.Name = "checkBoxIgnoreInvalidRoutingNumbers";
+            this.helpProvider1.SetShowHelp(this.checkBoxIgnoreInvalidRoutingNumbers, true);
+            this.checkBoxIgnoreInvalidRoutingNumbers.Size = new System.Drawing.Size(184, 20);
+            this.checkBoxIgnoreInvalidRoutingNumbers.TabIndex = 3;
+            this.checkBoxIgnoreInvalidRoutingNumbers.Text = "Ignore Invalid Routing Numbers";
             // 
             // textBoxOutputDirectory
             // 
@@ -1189,7 +1189,7 @@ namespace EvreRa.AchWizard
             _Settings.OriginNameText = textBoxOriginName.Text;
             _Settings.OriginRoutingNumber = Convert.ToInt32(textBoxOriginRoutingNumber.Text, System.Globalization.CultureInfo.InvariantCulture);
             _Settings.BalancedNacha = checkBoxBalancedNacha.Checked;
-            _Settings.IgnoreInvalidRoutingNumbers = checkBoxValidRoutingNumbers.Checked;
+            _Settings.IgnoreInvalidRoutingNumbers = checkBoxIgnoreInvalidRoutingNumbers.Checked;
             _Settings.AddCRLF = checkBoxAddCRLF.Checked;
             _Settings.FtpHostName = textBoxFtpHostName.Text;
             _Settings.FtpUsername = textBoxFtpUsername.Text;
@@ -1275,7 +1275,7 @@ namespace EvreRa.AchWizard
                 if (_Settings.OriginRoutingNumber >= 0)
                     textBoxOriginRoutingNumber.Text = _Settings.OriginRoutingNumber.ToString("000000000");
                 checkBoxBalancedNacha.Checked = _Settings.BalancedNacha;
-                checkBoxValidRoutingNumbers.Checked = _Settings.IgnoreInvalidRoutingNumbers;
+                checkBoxIgnoreInvalidRoutingNumbers.Checked = _Settings.IgnoreInvalidRoutingNumbers;
                 checkBoxAddCRLF.Checked = _Settings.AddCRLF;
                 textBoxFtpHostName.Text = _Settings.FtpHostName;
                 textBoxFtpUsername.Text = _Settings.FtpUsername;
