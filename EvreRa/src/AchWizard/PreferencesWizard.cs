@@ -7,7 +7,7 @@ using Infragistics.Win;
 namespace EvreRa.AchWizard
 {
 	/// <summary>
-	/// Summary description for Preferences.
+	/// Summary description for PreferencesWizard.
 	/// </summary>
 	public class PreferencesWizard : System.Windows.Forms.Form
 	{
