@@ -140,7 +140,7 @@ namespace EvreRa.AchWizard
 			using (StreamReader reader = new StreamReader(resp.GetResponseStream()))
 			{
 			
-				long fileLength = Math.Max(1, resp.ContentLength/102);
+				long estimatedLines = Math.Max(1, resp.ContentLength/102);
 
 				string listEntry;
 				long counter = 0;
@@ -154,8 +154,8 @@ namespace EvreRa.AchWizard
 					if ( (listEntry == null) || (listEntry.Length == 0) )
 						break;
 
-					decimal progress = ( (decimal) counter / (decimal) fileLength) * 100;
-					progress = (decimal) decimal.Ceiling(progress);
+					decimal progress = ( (decimal) counter / estimatedLines) * 100;
+					progress = decimal.Ceiling(progress);
 					this.ultraProgressBar1.Value = (int)Math.Min(progress, this.ultraProgressBar1.Maximum);
 
 					int routingNumber = 0;
@@ -206,7 +206,7 @@ namespace EvreRa.AchWizard
 			{
 			
 				// Same estimate, at 155 bytes per line.
-				long fileLength = Math.Max(1, resp.ContentLength/155);
+				long estimatedLines = Math.Max(1, resp.ContentLength/155);
 
 				string listEntry;
 				long counter = 0;
@@ -219,8 +219,8 @@ namespace EvreRa.AchWizard
 					if ( (listEntry == null) || (listEntry.Length == 0) )
 						break;
 
-					decimal progress = ( (decimal) counter / (decimal) fileLength) * 100;
-					progress = (decimal) decimal.Ceiling(progress);
+					decimal progress = ( (decimal) counter / estimatedLines) * 100;
+					progress = decimal.Ceiling(progress);
 					this.ultraProgressBar1.Value = (int)Math.Min(progress, this.ultraProgressBar1.Maximum);
 
 					int routingNumber = 0;
