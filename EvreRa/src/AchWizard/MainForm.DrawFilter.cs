@@ -15,7 +15,6 @@ namespace EvreRa.AchWizard
     bool Infragistics.Win.IUIElementDrawFilter.DrawElement(Infragistics.Win.DrawPhase drawPhase, ref Infragistics.Win.UIElementDrawParams drawParams)
     {
       // This code will not be called unless GetPhasesToFilter returns DrawPhase.AfterDrawImage
-      Infragistics.Win.UltraWinExplorerBar.UltraExplorerBar expbar = (Infragistics.Win.UltraWinExplorerBar.UltraExplorerBar) drawParams.ControlElement.UltraControl;
       
       System.Drawing.Rectangle r = drawParams.Element.RectInsideBorders;
 
@@ -48,11 +47,8 @@ namespace EvreRa.AchWizard
       if (ico == null)
         return false ;
       
-      int x = 0 ;
-      int y = 0 ;
-      
       // The icon is drawn at the top-left of the element's inner rectangle, with no offset.
-      drawParams.Graphics.DrawIcon(ico, r.X + x, r.Y + y);
+      drawParams.Graphics.DrawIcon(ico, r.X, r.Y);
       ico.Dispose();
       return true;
     }

@@ -665,8 +665,7 @@ namespace EvreRa.AchWizard
 
 				ach.Batches.Add(batch);
 			}
-			string result = ach.ReadString(_Settings.AddCRLF);
-			return result;
+			return ach.ReadString(_Settings.AddCRLF);
 		}
 
 		void AchBatchSave()
