@@ -766,7 +766,7 @@ namespace EvreRa.AchWizard
 				int batchId;
 				try
 				{
-					DataSetBatches.ACHBatchesRow row = (DataSetBatches.ACHBatchesRow)this.dataSetBatchesEntries.ACHBatches.NewACHBatchesRow();
+					DataSetBatches.ACHBatchesRow row = this.dataSetBatchesEntries.ACHBatches.NewACHBatchesRow();
 					row.StandardEntryClass = achFileDialog.AchStandardEntryClass;
 					row.Description = achFileDialog.Description;
 	                row.DiscretionaryData = achFileDialog.DiscretionaryData;
