@@ -634,7 +634,7 @@ namespace EvreRa.AchWizard
 					s = batch.TransitRoutingNumber.ToString(CultureInfo.InvariantCulture);
 					routingNumber = Convert.ToInt32(s.Substring(0,s.Length-1),CultureInfo.InvariantCulture);
 					entry.TraceNumber = routingNumber;
-					// Trace = origin routing number without its check digit, times 10,000,000,
+					// Trace = bank routing number without its check digit, times 10,000,000,
 					// plus the entry's sequence in the batch. For example, 12345678 * 10000000 + 3
 					// gives 123456780000003. The 8-digit prefix and 7-digit suffix make 15 digits,
 					// which overflows Int32 unless TraceNumber is a wider type.
