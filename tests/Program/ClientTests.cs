@@ -51,7 +51,7 @@ namespace Tests
 					App.Get<Control>(d, "textBoxAccountName").Text = "Payroll";
 					App.Get<Control>(d, "textBoxRoutingNumber").Text = "121000248";
 					App.Get<Control>(d, "textBoxAccountNumber").Text = "777";
-					App.Get<UltraOptionSet>(d, "ultraOptionCreditDebit").CheckedIndex = 1;
+					App.Get<UltraOptionSet>(d, "ultraOptionAccounts").CheckedIndex = 1;
 					App.Press(d, "buttonOK");
 				});
 				app.Click("ClientNewBankAccount");

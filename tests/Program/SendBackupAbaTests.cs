@@ -164,7 +164,7 @@ namespace Tests
 				{
 					App.Get<Control>(f, "textBoxAccountName").Text = "Savings";
 					App.Get<Control>(f, "textBoxAccountNumber").Text = "777";
-					App.Get<UltraOptionSet>(f, "ultraOptionCreditDebit").CheckedIndex = 0;
+					App.Get<UltraOptionSet>(f, "ultraOptionAccounts").CheckedIndex = 0;
 					App.Get<Control>(f, "textBoxRoutingNumber").Text = "011000028";
 					App.Get<Button>(f, "buttonOK").PerformClick();
 					if (f.DialogResult != DialogResult.OK)

@@ -14,7 +14,7 @@ namespace EvreRa.AchWizard
 		private Infragistics.Win.Misc.UltraLabel ultraLabel1;
 		private Infragistics.Win.Misc.UltraLabel ultraLabel2;
 		private Infragistics.Win.Misc.UltraLabel ultraLabel4;
-		private Infragistics.Win.UltraWinEditors.UltraOptionSet ultraOptionCreditDebit;
+		private Infragistics.Win.UltraWinEditors.UltraOptionSet ultraOptionAccounts;
 		private Infragistics.Win.Misc.UltraLabel ultraLabel3;
 		private Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit textBoxRoutingNumber;
 		private System.Windows.Forms.ErrorProvider errorProvider1;
@@ -118,13 +118,13 @@ namespace EvreRa.AchWizard
             this.ultraLabel2 = new Infragistics.Win.Misc.UltraLabel();
             this.textBoxAccountNumber = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.ultraLabel4 = new Infragistics.Win.Misc.UltraLabel();
-            this.ultraOptionCreditDebit = new Infragistics.Win.UltraWinEditors.UltraOptionSet();
+            this.ultraOptionAccounts = new Infragistics.Win.UltraWinEditors.UltraOptionSet();
             this.ultraLabel3 = new Infragistics.Win.Misc.UltraLabel();
             this.textBoxRoutingNumber = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
             this.errorProvider1 = new System.Windows.Forms.ErrorProvider();
             this.buttonHelp = new Infragistics.Win.Misc.UltraButton();
             this.helpProvider1 = new System.Windows.Forms.HelpProvider();
-            ((System.ComponentModel.ISupportInitialize)(this.ultraOptionCreditDebit)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ultraOptionAccounts)).BeginInit();
             this.SuspendLayout();
             // 
             // buttonOK
@@ -214,29 +214,29 @@ namespace EvreRa.AchWizard
             this.ultraLabel4.TabIndex = 4;
             this.ultraLabel4.Text = "Account Number:";
             // 
-            // ultraOptionCreditDebit
+            // ultraOptionAccounts
             // 
-            this.ultraOptionCreditDebit.BorderStyle = Infragistics.Win.UIElementBorderStyle.Raised;
-            this.ultraOptionCreditDebit.CheckedIndex = 0;
-            this.helpProvider1.SetHelpKeyword(this.ultraOptionCreditDebit, "/Clients/Bank_Accounts/Creating.htm");
-            this.helpProvider1.SetHelpNavigator(this.ultraOptionCreditDebit, System.Windows.Forms.HelpNavigator.Topic);
-            this.ultraOptionCreditDebit.ItemAppearance = appearance4;
+            this.ultraOptionAccounts.BorderStyle = Infragistics.Win.UIElementBorderStyle.Raised;
+            this.ultraOptionAccounts.CheckedIndex = 0;
+            this.helpProvider1.SetHelpKeyword(this.ultraOptionAccounts, "/Clients/Bank_Accounts/Creating.htm");
+            this.helpProvider1.SetHelpNavigator(this.ultraOptionAccounts, System.Windows.Forms.HelpNavigator.Topic);
+            this.ultraOptionAccounts.ItemAppearance = appearance4;
             valueListItem1.DataValue = 1;
             valueListItem1.DisplayText = "Checking";
             valueListItem2.DataValue = 2;
             valueListItem2.DisplayText = "Savings";
             valueListItem3.DataValue = 3;
             valueListItem3.DisplayText = "General Ledger";
-            this.ultraOptionCreditDebit.Items.AddRange(new Infragistics.Win.ValueListItem[] {
+            this.ultraOptionAccounts.Items.AddRange(new Infragistics.Win.ValueListItem[] {
             valueListItem1,
             valueListItem2,
             valueListItem3});
-            this.ultraOptionCreditDebit.Location = new System.Drawing.Point(384, 8);
-            this.ultraOptionCreditDebit.Name = "ultraOptionCreditDebit";
-            this.helpProvider1.SetShowHelp(this.ultraOptionCreditDebit, true);
-            this.ultraOptionCreditDebit.Size = new System.Drawing.Size(112, 48);
-            this.ultraOptionCreditDebit.TabIndex = 6;
-            this.ultraOptionCreditDebit.TextIndentation = 5;
+            this.ultraOptionAccounts.Location = new System.Drawing.Point(384, 8);
+            this.ultraOptionAccounts.Name = "ultraOptionAccounts";
+            this.helpProvider1.SetShowHelp(this.ultraOptionAccounts, true);
+            this.ultraOptionAccounts.Size = new System.Drawing.Size(112, 48);
+            this.ultraOptionAccounts.TabIndex = 6;
+            this.ultraOptionAccounts.TextIndentation = 5;
             // 
             // ultraLabel3
             // 
@@ -298,7 +298,7 @@ namespace EvreRa.AchWizard
             this.Controls.Add(this.buttonHelp);
             this.Controls.Add(this.textBoxRoutingNumber);
             this.Controls.Add(this.ultraLabel3);
-            this.Controls.Add(this.ultraOptionCreditDebit);
+            this.Controls.Add(this.ultraOptionAccounts);
             this.Controls.Add(this.textBoxAccountNumber);
             this.Controls.Add(this.ultraLabel4);
             this.Controls.Add(this.textBoxAccountName);
@@ -319,7 +319,7 @@ namespace EvreRa.AchWizard
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "New Bank Account";
             this.Closing += new System.ComponentModel.CancelEventHandler(this.NewBankAccount_Closing);
-            ((System.ComponentModel.ISupportInitialize)(this.ultraOptionCreditDebit)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ultraOptionAccounts)).EndInit();
             this.ResumeLayout(false);
 
 		}
@@ -388,11 +388,11 @@ namespace EvreRa.AchWizard
 			{
 				// The option values 1, 2 and 3 are cast straight to AccountType, so they must
 				// match its members.
-				return (AccountType) ultraOptionCreditDebit.Value;
+				return (AccountType) ultraOptionAccounts.Value;
 			}
 			set
 			{
-				ultraOptionCreditDebit.Value = value;
+				ultraOptionAccounts.Value = value;
 			}
 		}
 
