@@ -601,8 +601,7 @@ namespace EvreRa.AchWizard
 			{
                 // Assumes the form closed through OK, which guarantees exactly one selected
                 // account row. Read before that, Rows[0] or the cast may throw.
-                UltraGridRow ugr = ultraGridClients.Selected.Rows[0];
-                return (int) ugr.Cells["ID"].Value;
+                return (int) ultraGridClients.Selected.Rows[0].Cells["ID"].Value;
 			}
 		}
         public decimal CreditAmount
