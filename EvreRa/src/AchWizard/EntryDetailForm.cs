@@ -571,11 +571,11 @@ namespace EvreRa.AchWizard
 
 			// Nine decimal digits fit in an int, since 999999999 is below Int32.MaxValue, so the
 			// conversion cannot overflow once the length check has passed.
-			int r = Convert.ToInt32(this.textBoxRoutingNumber.Text, 10);
+			int routingNumber = Convert.ToInt32(this.textBoxRoutingNumber.Text, 10);
 	
 			// The bank name field's MaxLength is passed so the name returned is limited to what
 			// the box can hold. A null result means no bank matched the number.
-			string bankName = MainForm.GetMainForm.GetBankNameFromRoutingNumber(r, this.textBoxBankName.MaxLength);
+			string bankName = MainForm.GetMainForm.GetBankNameFromRoutingNumber(routingNumber, this.textBoxBankName.MaxLength);
 			if (bankName == null)
 			{
 				// The bank name is cleared so a name from an earlier valid number is not left
