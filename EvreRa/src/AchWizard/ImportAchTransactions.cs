@@ -161,7 +161,7 @@ namespace EvreRa.AchWizard
 			this.helpProvider1.SetShowHelp(this.textBoxDataPath, true);
 			this.textBoxDataPath.Size = new System.Drawing.Size(272, 21);
 			this.textBoxDataPath.TabIndex = 0;
-			this.textBoxDataPath.ValueChanged += new System.EventHandler(this.textBoxDataPath_TextChanged);
+			this.textBoxDataPath.ValueChanged += new System.EventHandler(this.textBoxDataPath_ValueChanged);
 			// 
 			// dataGrid1
 			// 
@@ -487,7 +487,7 @@ namespace EvreRa.AchWizard
 			}
 		}
 
-		private void textBoxDataPath_TextChanged(object sender, System.EventArgs e)
+		private void textBoxDataPath_ValueChanged(object sender, System.EventArgs e)
 		{
 			try
 			{
