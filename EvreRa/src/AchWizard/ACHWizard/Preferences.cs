@@ -767,7 +767,7 @@ namespace EvreRa.ACHWizard
 			_Settings.BankRoutingNumber = Convert.ToInt32(textBoxRoutingNumber.Text);
 			_Settings.ImmediateNameText = textBoxImmediateName.Text;
 			_Settings.ImmediateRoutingNumber = Convert.ToInt32(textBoxImmediateRoutingNumber.Text);
-			_Settings.AccoutNumber = textBoxAccountNumber.Text;
+			_Settings.AccountNumber = textBoxAccountNumber.Text;
 			_Settings.BalancedNacha = checkBoxBalancedNacha.Checked;
 		}
 
@@ -871,7 +871,7 @@ namespace EvreRa.ACHWizard
 				{
 					textBoxImmediateRoutingNumber.Text = _Settings.ImmediateRoutingNumber.ToString("000000000");
 				}
-				textBoxAccountNumber.Text = _Settings.AccoutNumber;
+				textBoxAccountNumber.Text = _Settings.AccountNumber;
 				checkBoxBalancedNacha.Checked = _Settings.BalancedNacha;
 			}
 		}
@@ -951,7 +951,7 @@ namespace EvreRa.ACHWizard
 				textBoxImmediateName.Text = value;
 			}
 		}
-		public string AccoutNumber
+		public string AccountNumber
 		{
 			get
 			{

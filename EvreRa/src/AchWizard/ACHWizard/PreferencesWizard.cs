@@ -682,7 +682,7 @@ namespace EvreRa.ACHWizard {
           _Settings.BankRoutingNumber = Convert.ToInt32(this.textBoxRoutingNumber.Text);
           _Settings.ImmediateNameText = this.textBoxImmediateName.Text;
           _Settings.ImmediateRoutingNumber = Convert.ToInt32(this.textBoxImmediateRoutingNumber.Text);
-          _Settings.AccoutNumber = this.textBoxAccountNumber.Text;
+          _Settings.AccountNumber = this.textBoxAccountNumber.Text;
         }
       }
       else {
@@ -805,7 +805,7 @@ namespace EvreRa.ACHWizard {
         this.textBoxImmediateName.Text = this._Settings.ImmediateNameText;
         if(this._Settings.ImmediateRoutingNumber >= 0)
           this.textBoxImmediateRoutingNumber.Text = this._Settings.ImmediateRoutingNumber.ToString("000000000");
-        this.textBoxAccountNumber.Text = this._Settings.AccoutNumber;
+        this.textBoxAccountNumber.Text = this._Settings.AccountNumber;
       }
     }
     public string BankNameText {
@@ -843,7 +843,7 @@ namespace EvreRa.ACHWizard {
       get { return this.textBoxImmediateName.Text; }
       set { this.textBoxImmediateName.Text = value; }
     }
-    public string AccoutNumber{
+    public string AccountNumber{
       get { return this.textBoxAccountNumber.Text; }
       set { this.textBoxAccountNumber.Text = value; }
     }

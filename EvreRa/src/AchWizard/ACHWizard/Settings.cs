@@ -194,7 +194,7 @@ namespace EvreRa.ACHWizard
             set { _ImmediateName = value; }
             get { return _ImmediateName; }
         }
-        public string AccoutNumber
+        public string AccountNumber
         {
             set { _AccountNumber = value; }
             get { return _AccountNumber; }
