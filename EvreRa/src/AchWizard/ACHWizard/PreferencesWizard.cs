@@ -671,7 +671,7 @@ namespace EvreRa.ACHWizard {
       // DialogResult is OK only on the last tab (see ultraTabControl1_ActiveTabChanged), so this
       // branch is Finish and the else branch is Next. On Finish, _Settings must already have been
       // assigned through the Settings property.
-      if ((DialogResult)buttonOK.DialogResult == DialogResult.OK) {
+      if (buttonOK.DialogResult == DialogResult.OK) {
         _IsValid = ValidateForm();
         if (_IsValid) {
           _Settings.CompanyNameText = this.textBoxCompanyName.Text;

@@ -161,7 +161,7 @@ namespace EvreRa.ACHWizard
 				if (Line == null) break;
 				if (Line.Length == 0) break;
 				decimal mPercentComplete = ((decimal)i64Line/(decimal)i64Lines) * 100;
-				mPercentComplete = (decimal)Math.Ceiling((double)mPercentComplete);
+				mPercentComplete = Math.Ceiling(mPercentComplete);
 				this.ultraProgressBar1.Value = (int)Math.Min(mPercentComplete, this.ultraProgressBar1.Maximum);
 				int RoutingNumber = 0;
 				RoutingNumber = System.Convert.ToInt32(Line.Substring(0,9));
@@ -213,7 +213,7 @@ namespace EvreRa.ACHWizard
 					if (Line == null) break;
 					if (Line.Length == 0) break;
 					decimal mPercentComplete = ((decimal)i64Line/(decimal)i64Lines) * 100;
-					mPercentComplete = (decimal)Math.Ceiling((double)mPercentComplete);
+					mPercentComplete = Math.Ceiling(mPercentComplete);
 					this.ultraProgressBar1.Value = (int)Math.Min(mPercentComplete, this.ultraProgressBar1.Maximum);
 					int RoutingNumber = 0;
 					// Fixed columns are routing number 0-8, bank name 35-70, city 107-126 and state
