@@ -1210,10 +1210,9 @@ namespace EvreRa.ACHWizard
 
         private void UpdateDebitsCredits(decimal dAmountDiff, ACH.EntryDetail.TransactionCodes aCode)
         {
-            ACH.EntryDetail.TransactionCodes transCode = aCode;
             // Only the four codes in the grid's TransactionCodes value list (22, 32, 27, 37) move
             // a total. Any other code is ignored, so its amount appears in neither total.
-            switch(transCode)
+            switch(aCode)
             {
                 case ACH.EntryDetail.TransactionCodes.CreditToChecking:
                     _TotalCredits += dAmountDiff;

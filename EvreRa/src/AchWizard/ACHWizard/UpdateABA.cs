@@ -163,8 +163,7 @@ namespace EvreRa.ACHWizard
 				decimal mPercentComplete = ((decimal)i64Line/(decimal)i64Lines) * 100;
 				mPercentComplete = Math.Ceiling(mPercentComplete);
 				this.ultraProgressBar1.Value = (int)Math.Min(mPercentComplete, this.ultraProgressBar1.Maximum);
-				int RoutingNumber = 0;
-				RoutingNumber = System.Convert.ToInt32(Line.Substring(0,9));
+				int RoutingNumber = System.Convert.ToInt32(Line.Substring(0,9));
 				string BankName = Line.Substring(27,36).Trim();
 				string State = Line.Substring(63,2);
 				string City = Line.Substring(65,25).Trim();
@@ -215,10 +214,9 @@ namespace EvreRa.ACHWizard
 					decimal mPercentComplete = ((decimal)i64Line/(decimal)i64Lines) * 100;
 					mPercentComplete = Math.Ceiling(mPercentComplete);
 					this.ultraProgressBar1.Value = (int)Math.Min(mPercentComplete, this.ultraProgressBar1.Maximum);
-					int RoutingNumber = 0;
 					// Fixed columns are routing number 0-8, bank name 35-70, city 107-126 and state
 					// 127-128. A line under 129 characters throws. ToInt32 drops leading zeros.
-					RoutingNumber = System.Convert.ToInt32(Line.Substring(0,9));
+					int RoutingNumber = System.Convert.ToInt32(Line.Substring(0,9));
 					string BankName = Line.Substring(35,36).Trim();
 					string State = Line.Substring(127,2);
 					string City = Line.Substring(107,20).Trim();
