@@ -115,7 +115,7 @@ namespace EvreRa.ACHWizard
             Infragistics.Win.Appearance appearance7 = new Infragistics.Win.Appearance();
             Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn8 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("Addenda Record");
             Infragistics.Win.Appearance appearance8 = new Infragistics.Win.Appearance();
-            Infragistics.Win.ValueList ultraDataSource1 = new Infragistics.Win.ValueList(4484876);
+            Infragistics.Win.ValueList ultraValueList2 = new Infragistics.Win.ValueList(4484876);
             Infragistics.Win.ValueListItem valueListItem1 = new Infragistics.Win.ValueListItem();
             Infragistics.Win.ValueListItem valueListItem2 = new Infragistics.Win.ValueListItem();
             Infragistics.Win.ValueListItem valueListItem3 = new Infragistics.Win.ValueListItem();
@@ -378,7 +378,7 @@ namespace EvreRa.ACHWizard
             appearance8.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(128)))));
             this.ultraGrid1.DisplayLayout.Override.RowAlternateAppearance = appearance8;
             this.ultraGrid1.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Deferred;
-            ultraDataSource1.Key = "TransactionCodes";
+            ultraValueList2.Key = "TransactionCodes";
             valueListItem1.DataValue = 22;
             valueListItem1.DisplayText = "Credit to Checking";
             valueListItem2.DataValue = 32;
@@ -387,11 +387,11 @@ namespace EvreRa.ACHWizard
             valueListItem3.DisplayText = "Debit from Checking";
             valueListItem4.DataValue = 37;
             valueListItem4.DisplayText = "Debit from Savings";
-            ultraDataSource1.ValueListItems.Add(valueListItem1);
-            ultraDataSource1.ValueListItems.Add(valueListItem2);
-            ultraDataSource1.ValueListItems.Add(valueListItem3);
-            ultraDataSource1.ValueListItems.Add(valueListItem4);
-            this.ultraGrid1.DisplayLayout.ValueLists.Add(ultraDataSource1);
+            ultraValueList2.ValueListItems.Add(valueListItem1);
+            ultraValueList2.ValueListItems.Add(valueListItem2);
+            ultraValueList2.ValueListItems.Add(valueListItem3);
+            ultraValueList2.ValueListItems.Add(valueListItem4);
+            this.ultraGrid1.DisplayLayout.ValueLists.Add(ultraValueList2);
             this.ultraGrid1.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
             this.ultraGrid1.Dock = System.Windows.Forms.DockStyle.Fill;
             ultraGridLayout1.Key = "Default";
