@@ -63,7 +63,7 @@ namespace EvreRa.ACHWizard
             // These handlers keep _TotalCredits and _TotalDebits in step with the table, so any
             // new way of changing rows must go through them.
             dataTableEntryDetails.RowChanged += new System.Data.DataRowChangeEventHandler(dataTableEntryDetails_RowChanged);
-            dataTableEntryDetails.RowDeleting += new System.Data.DataRowChangeEventHandler(dataTableEntryDetails_RowDeleted);
+            dataTableEntryDetails.RowDeleting += new System.Data.DataRowChangeEventHandler(dataTableEntryDetails_RowDeleting);
             dataTableEntryDetails.ColumnChanging += new System.Data.DataColumnChangeEventHandler(dataTableEntryDetails_ColumnChanging);
 
             // Initialize the HelpProvider namespace
@@ -1194,7 +1194,7 @@ namespace EvreRa.ACHWizard
             }
         }
 
-        private void dataTableEntryDetails_RowDeleted(object sender, System.Data.DataRowChangeEventArgs e)
+        private void dataTableEntryDetails_RowDeleting(object sender, System.Data.DataRowChangeEventArgs e)
         {
             System.Data.DataRow row = e.Row;
             // This runs on RowDeleting: rows are never accepted, so an Added row has no Original
