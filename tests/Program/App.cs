@@ -11,7 +11,7 @@ using EvreRa.AchWizard;
 namespace Tests
 {
 	// Starts the program as MainForm.Go does, on a fresh data file in a fresh instance folder, with or
-	// without saved settings, and answers the dialogs that its jobs open.
+	// without saved settings, and answers the dialogs that its commands open.
 	public sealed class App : IDisposable
 	{
 		public static readonly string Sources = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../EvreRa/src/AchWizard")) + "/";

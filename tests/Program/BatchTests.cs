@@ -16,7 +16,7 @@ using Xunit;
 
 namespace Tests
 {
-	// The ACH Batches jobs, started from the menu and toolbar tools, with their dialogs answered.
+	// The ACH Batches commands, started from the menu and toolbar tools, with their dialogs answered.
 	public class BatchTests
 	{
 		const string Payroll = "INSERT INTO ACHBatches (StandardEntryClass, Description, DiscretionaryData, EffectiveDate, CreateDate) VALUES ('PPD', 'PAYROLL', 'X1', '2026-12-14', '2026-12-13')";
